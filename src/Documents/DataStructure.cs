@@ -128,7 +128,7 @@ namespace Gallerex.MonsterDash.Documents
             return newStaffText;
         }
 
-        public void ResetModified()
+        public override void ResetModified()
         {
             // The entity flag, the mission and every text are cleared together, so Modified reads
             // false afterwards.
@@ -519,7 +519,7 @@ namespace Gallerex.MonsterDash.Documents
             return newStaffText;
         }
 
-        public void ResetModified()
+        public override void ResetModified()
         {
             modified = false;
 

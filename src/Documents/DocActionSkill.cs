@@ -381,7 +381,7 @@ namespace Gallerex.MonsterDash.Documents
 			// new record.
 			DocActionSkill docActionSkill = new DocActionSkill()
 			{
-				DataStatusCode = DataStatusCode.Created,
+				DataStatusCode = DataStatusCode.New,
 				ActionSkillId = actionSkillId,
 			};
 

@@ -90,7 +90,7 @@ namespace Gallerex.MonsterDash.Documents
 			return v;
 		}
 
-		public void ResetModified()
+		public override void ResetModified()
 		{
 			this.modified = false;
 
@@ -187,7 +187,7 @@ namespace Gallerex.MonsterDash.Documents
 			DocActionSkillEntity doc = new DocActionSkillEntity()
 			{
 				DocActionSkill = actionSkill,
-				DataStatusCode = DataStatusCode.Created,
+				DataStatusCode = DataStatusCode.New,
 				DocActionSkillTextDictionary = docActionSkillTextDictionary,
 			};
 

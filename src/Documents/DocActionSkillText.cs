@@ -105,7 +105,7 @@ namespace Gallerex.MonsterDash.Documents
 		{
 			DocActionSkillText docActionSkillText = new DocActionSkillText()
 			{
-				DataStatusCode = DataStatusCode.Created,
+				DataStatusCode = DataStatusCode.New,
 				ActionSkillId = ActionSkillId,
 				LanguageCode = languageCode,
 			};

@@ -217,11 +217,11 @@ namespace Gallerex.MonsterDash.Documents
 
 		public static DocAiTable Create(int aiTableId)
 		{
-			// The new table is flagged INS, meaning a row still to be inserted. Its effect type
+			// The new table is flagged New, meaning a row still to be inserted. Its effect type
 			// stays at -1 until set.
 			var docAiTable = new DocAiTable();
 
-			docAiTable.DataStatusCode = DataStatusCode.INS;
+			docAiTable.DataStatusCode = DataStatusCode.New;
 			docAiTable.AiTableId = aiTableId;
 
 			return docAiTable;

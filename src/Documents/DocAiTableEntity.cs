@@ -147,7 +147,7 @@ namespace Gallerex.MonsterDash.Documents
 		/// Clears the modified flag on the entity, the table and every text, so Modified reports
 		/// false afterwards.
 		/// </summary>
-		public void ResetModified()
+		public override void ResetModified()
 		{
 			this.modified = false;
 			this.DocAiTable.ResetModified();
@@ -252,7 +252,7 @@ namespace Gallerex.MonsterDash.Documents
 		}
 
 		/// <summary>
-		/// Both the table and one text per listed language start as INS. An empty list produces an
+		/// Both the table and one text per listed language start as New. An empty list produces an
 		/// entity with no texts, and AiTableName then throws.
 		/// </summary>
 		public static DocAiTableEntity Create(int aiTableId, List<LanguageCode> languageCodeList)
@@ -262,7 +262,7 @@ namespace Gallerex.MonsterDash.Documents
 
 			var docAiTableEntity = new DocAiTableEntity();
 			docAiTableEntity.DocAiTable = docAiTable;
-			docAiTableEntity.DataStatusCode = DataStatusCode.INS;
+			docAiTableEntity.DataStatusCode = DataStatusCode.New;
 			docAiTableEntity.DocAiTableTextDictionary = docAiTableTextDictionary;
 
 			return docAiTableEntity;

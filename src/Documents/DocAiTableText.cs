@@ -231,10 +231,10 @@ namespace Gallerex.MonsterDash.Documents
 		//--------------------------------------------------------------
 		public static DocAiTableText Create(int aiTableId, LanguageCode languageCode)
 		{
-			// The text is flagged INS. Its name and description start empty.
+			// The text is flagged New. Its name and description start empty.
 			var docAiTableText = new DocAiTableText();
 
-			docAiTableText.DataStatusCode = DataStatusCode.INS;
+			docAiTableText.DataStatusCode = DataStatusCode.New;
 			docAiTableText.AiTableId = aiTableId;
 			docAiTableText.LanguageCode = languageCode;
 

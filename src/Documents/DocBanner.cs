@@ -272,11 +272,11 @@ namespace Gallerex.MonsterDash.Documents
 
 		public static DocBanner Create(int bannerId)
 		{
-			// The new banner is flagged INS, with an empty item list and -1 for the location and
+			// The new banner is flagged New, with an empty item list and -1 for the location and
 			// the user segment.
 			var docBanner = new DocBanner();
 
-			docBanner.DataStatusCode = DataStatusCode.INS;
+			docBanner.DataStatusCode = DataStatusCode.New;
 			docBanner.BannerId = bannerId;
 
 			return docBanner;

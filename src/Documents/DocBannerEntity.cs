@@ -99,7 +99,7 @@ namespace Gallerex.MonsterDash.Documents
 			return newObject;
 		}
 
-		public void ResetModified()
+		public override void ResetModified()
 		{
 			// Clears the entity's own flag and then every part, so Modified reads false
 			// afterwards.
@@ -194,7 +194,7 @@ namespace Gallerex.MonsterDash.Documents
 			DocBannerEntity item = new DocBannerEntity()
 			{
 				DocBanner = topicLine,
-				DataStatusCode = Sdk.Codes.DataStatusCode.NEW,
+				DataStatusCode = Sdk.Codes.DataStatusCode.New,
 				DocBannerTextDictionary = monsterDashTextDictionary,
 			};
 			return item;

@@ -109,7 +109,7 @@ namespace Gallerex.MonsterDash.Documents
 			var docBannerText = new DocBannerText()
 			{
 				// バイナリに含まれるデータ、新規作成時は問答無用で「新規」、Excelから取得したデータはFlagを見て決定する
-				DataStatusCode = Sdk.Codes.DataStatusCode.NEW,
+				DataStatusCode = Sdk.Codes.DataStatusCode.New,
 				BannerId = bannerId,
 				LanguageCode = languageCode,
 			};

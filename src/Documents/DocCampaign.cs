@@ -223,7 +223,7 @@ namespace Gallerex.MonsterDash.Documents
 			var emptyNewkamCampaignParamText = Newtonsoft.Json.JsonConvert.SerializeObject(emptyNewkamCampaignParam);
 
 			var docCampaign = new DocCampaign() {
-				DataStatusCode = DataStatusCode.NEW,
+				DataStatusCode = DataStatusCode.New,
 				CampaignId = campaignId,
 				Param = emptyNewkamCampaignParamText
 			};

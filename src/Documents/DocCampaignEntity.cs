@@ -125,7 +125,7 @@ namespace Gallerex.MonsterDash.Documents
 		/// <summary>
 		/// eplXgCufBNVmvɎgpB
 		/// </summary>
-		public void ResetModified()
+		public override void ResetModified()
 		{
 			// Clears the flags on the entity, the campaign and all texts, so Modified reads false
 			// afterwards.
@@ -228,12 +228,12 @@ namespace Gallerex.MonsterDash.Documents
 		/// </summary>
 		public static DocCampaignEntity Create(int campaignId, List<LanguageCode> languageCodeList)
 		{
-			// The campaign and all its texts share campaignId and start as NEW.
+			// The campaign and all its texts share campaignId and start as New.
 			DocCampaign docCampaign = DocCampaign.Create(campaignId);
 			Dictionary<LanguageCode, DocCampaignText> docCampaignTextDictionary = CreateCampaignTextDictionary(campaignId, languageCodeList);
 			DocCampaignEntity docCampaignEntity = new DocCampaignEntity() {
 				DocCampaign = docCampaign,
-				DataStatusCode = DataStatusCode.NEW,
+				DataStatusCode = DataStatusCode.New,
 				DocCampaignTextDictionary = docCampaignTextDictionary
 			};
 

@@ -129,7 +129,7 @@ namespace Gallerex.MonsterDash.Documents {
 		public static DocCampaignText Create(int campaignId, LanguageCode languageCode) {
 			// Name and description are left unset until edited.
 			var docCampaignText = new DocCampaignText() {
-				DataStatusCode = DataStatusCode.NEW,
+				DataStatusCode = DataStatusCode.New,
 				CampaignId = campaignId,
 				LanguageCode = languageCode
 			};

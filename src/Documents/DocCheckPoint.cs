@@ -138,9 +138,9 @@ namespace Gallerex.MonsterDash.Documents
 		public static DocCheckPoint Create(int checkPointId)
 		{
 			// The initializer calls the setters, so a new checkpoint starts as modified as well as
-			// INSERT.
+			// New.
 			DocCheckPoint docCheckPoint = new DocCheckPoint{
-				DataStatusCode = DataStatusCode.INSERT,
+				DataStatusCode = DataStatusCode.New,
 				CheckPointId   = checkPointId
 			};
 			return docCheckPoint;

@@ -96,7 +96,7 @@ namespace Gallerex.MonsterDash.Documents
 		/// <summary>
 		/// 編集済みをリセットする
 		/// </summary>
-		public void ResetModified()
+		public override void ResetModified()
 		{
 			modified = false;
 			DocCheckPoint.ResetModified();
@@ -185,9 +185,9 @@ namespace Gallerex.MonsterDash.Documents
 			DocCheckPoint docCheckPoint = DocCheckPoint.Create(checkPointId);
 			List<DocCheckPointPiece> docCheckPointPieceList = CreateCheckPointPieceList(checkPointId);
 			// DataStatusCode is listed before DocCheckPoint here, so it goes through the base
-			// setter, not to the new checkpoint; the checkpoint already carries INSERT from
+			// setter, not to the new checkpoint; the checkpoint already carries New from
 			// DocCheckPoint.Create.
-			DocCheckPointEntity docCheckPointEntity = new DocCheckPointEntity{DataStatusCode = DataStatusCode.INSERT, DocCheckPoint = docCheckPoint, DocCheckPointPieceList = docCheckPointPieceList};
+			DocCheckPointEntity docCheckPointEntity = new DocCheckPointEntity{DataStatusCode = DataStatusCode.New, DocCheckPoint = docCheckPoint, DocCheckPointPieceList = docCheckPointPieceList};
 			return docCheckPointEntity;
 		}
 

@@ -184,7 +184,7 @@ namespace Gallerex.MonsterDash.Documents
 			// The status is set before the id, so the new item starts out marked modified.
 			DocCheckPointItem docCheckPointItem = new DocCheckPointItem()
 			{
-				DataStatusCode = DataStatusCode.Created,
+				DataStatusCode = DataStatusCode.New,
 				CheckPointItemId = checkPointItemId,
 			};
 

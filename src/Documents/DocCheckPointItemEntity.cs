@@ -134,7 +134,7 @@ namespace Gallerex.MonsterDash.Documents
 		/// <summary>
 		/// 編集済みをリセットする
 		/// </summary>
-		public void ResetModified()
+		public override void ResetModified()
 		{
 			// Clears the flag on the entity, the item and every text, so Modified reads false
 			// until the next edit.
@@ -235,7 +235,7 @@ namespace Gallerex.MonsterDash.Documents
 			// The same id is used for the item and for every language text, so they stay linked.
 			DocCheckPointItem docCheckPointItem = DocCheckPointItem.Create(monsterId);
 			Dictionary<LanguageCode, DocCheckPointItemText> docCheckPointItemTextDictionary = CreateCheckPointItemTextDictionary(monsterId, languageCodeList);
-			DocCheckPointItemEntity docCheckPointItemEntity = new DocCheckPointItemEntity{DocCheckPointItem = docCheckPointItem, DataStatusCode = DataStatusCode.INSERT, DocCheckPointItemTextDictionary = docCheckPointItemTextDictionary};
+			DocCheckPointItemEntity docCheckPointItemEntity = new DocCheckPointItemEntity{DocCheckPointItem = docCheckPointItem, DataStatusCode = DataStatusCode.New, DocCheckPointItemTextDictionary = docCheckPointItemTextDictionary};
 			return docCheckPointItemEntity;
 		}
 

@@ -141,9 +141,9 @@ namespace Gallerex.MonsterDash.Documents
 		/// </summary>
 		public static DocCheckPointItemText Create(int checkPointItemId, LanguageCode languageCode)
 		{
-			// New texts are marked INSERT and keep empty name and description until edited.
+			// New texts are marked New and keep empty name and description until edited.
 			DocCheckPointItemText DocCheckPointItemText = new DocCheckPointItemText{
-				DataStatusCode     = DataStatusCode.INSERT,
+				DataStatusCode     = DataStatusCode.New,
 				CheckPointItemId   = checkPointItemId,
 				LanguageCode       = languageCode,
 			};

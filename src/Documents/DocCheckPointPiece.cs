@@ -212,13 +212,13 @@ namespace Gallerex.MonsterDash.Documents
 			// CheckPointItemId stays -1.
 			List<ItemRate> itemRateList = new List<ItemRate>()
 			{
-				new ItemRate(){RaceResultCode = RaceResultCode.FIRST , Rate = 0},
-				new ItemRate(){RaceResultCode = RaceResultCode.SECOND, Rate = 0},
-				new ItemRate(){RaceResultCode = RaceResultCode.THIRD , Rate = 0},
-				new ItemRate(){RaceResultCode = RaceResultCode.FOURTH, Rate = 0},
+				new ItemRate(){RaceResultCode = RaceResultCode.FirstFinished , Rate = 0},
+				new ItemRate(){RaceResultCode = RaceResultCode.SecondFinished, Rate = 0},
+				new ItemRate(){RaceResultCode = RaceResultCode.ThirdFinished , Rate = 0},
+				new ItemRate(){RaceResultCode = RaceResultCode.FourthFinished, Rate = 0},
 			};
 			DocCheckPointPiece docCheckPointPiece = new DocCheckPointPiece{
-				DataStatusCode      = DataStatusCode.INSERT,
+				DataStatusCode      = DataStatusCode.New,
 				CheckPointId        = checkPointId,
 				SlotId              = slotId,
 				ItemRateList        = itemRateList

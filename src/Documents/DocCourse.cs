@@ -411,7 +411,7 @@ namespace Gallerex.MonsterDash.Documents
 
             DocCourse docCourse = new DocCourse
             {
-                DataStatusCode = DataStatusCode.CREATE,
+                DataStatusCode = DataStatusCode.New,
                 CourseId = courseId,
                 CourseTipList = tipList,
             };

@@ -119,7 +119,7 @@ namespace Gallerex.MonsterDash.Documents
         //-------------------
         // Reset modified flag.
         //-------------------
-        public void ResetModified()
+        public override void ResetModified()
         {
             this.modified = false;
             this.DocCourse.ResetModified();
@@ -238,7 +238,7 @@ namespace Gallerex.MonsterDash.Documents
             DocCourseEntity docCourseEntity = new DocCourseEntity()
             {
                 DocCourse = docCourse,
-                DataStatusCode = DataStatusCode.CREATE,
+                DataStatusCode = DataStatusCode.New,
                 DocCourseTextDictionary = docCourseTextDictionary,
             };
 

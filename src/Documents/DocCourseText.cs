@@ -162,10 +162,10 @@ namespace Gallerex.MonsterDash.Documents
         //-----------//
         public static DocCourseText Create(int CourseId, LanguageCode languageCode)
         {
-            // New texts start with CREATE status and an empty name.
+            // New texts start with New status and an empty name.
             DocCourseText docCourseText = new DocCourseText
             {
-                DataStatusCode = DataStatusCode.CREATE,
+                DataStatusCode = DataStatusCode.New,
                 CourseId = CourseId,
                 LanguageCode = languageCode,
             };

@@ -18,14 +18,14 @@ namespace Gallerex.MonsterDash.Documents
         public static DocEntryRule INVALID;
 
         /// <summary>
-        /// Starts at -1 and the XX codes until set, so a new instance is invalid.
+        /// Starts at -1 and the unset codes (NotMatched, Invalid) until set, so a new instance is invalid.
         /// </summary>
         private int entryRuleId = -1;
 
-    	private PlayerSubRankCode minPlayerSubRankCode = PlayerSubRankCode.PLAYER_SUB_RANK_XX;
-    	private PlayerSubRankCode maxPlayerSubRankCode = PlayerSubRankCode.PLAYER_SUB_RANK_XX;
-    	private RareCode minRareCode = RareCode.RARE_XX;
-    	private RareCode maxRareCode = RareCode.RARE_XX;
+    	private PlayerSubRankCode minPlayerSubRankCode = PlayerSubRankCode.NotMatched;
+    	private PlayerSubRankCode maxPlayerSubRankCode = PlayerSubRankCode.NotMatched;
+    	private RareCode minRareCode = RareCode.Invalid;
+    	private RareCode maxRareCode = RareCode.Invalid;
     	private string memo = "";
 
     	[XmlIgnore]
@@ -177,7 +177,7 @@ namespace Gallerex.MonsterDash.Documents
             // changed.
             DocEntryRule docEntryRule = new DocEntryRule()
             {
-                DataStatusCode = DataStatusCode.CREATE,
+                DataStatusCode = DataStatusCode.New,
                 EntryRuleId = entryRuleId
             };
             return docEntryRule;

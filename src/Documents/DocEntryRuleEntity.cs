@@ -132,7 +132,7 @@ namespace Gallerex.MonsterDash.Documents{
 		/// <summary>
 		/// eplXgCufBNVmvɎgpB
 		/// </summary>
-		public void ResetModified()
+		public override void ResetModified()
 		{
 			// Clears the entity flag, the core rule and every text, so Modified reads false until
 			// the next edit.
@@ -227,7 +227,7 @@ namespace Gallerex.MonsterDash.Documents{
 			// eLXgʂ̃CX^X
 			Dictionary<LanguageCode, DocEntryRuleText> docEntryRuleTextDictionary = new Dictionary<LanguageCode, DocEntryRuleText>();
 			foreach (LanguageCode languageCode in languageCodeList) {
-				// Each text starts as NEW with the given id, so all languages stay keyed to the
+				// Each text starts as New with the given id, so all languages stay keyed to the
 				// same rule id.
 				DocEntryRuleText docEntryRuleText = DocEntryRuleText.Create(entryRuleId, languageCode);
 				docEntryRuleTextDictionary.Add(languageCode, docEntryRuleText);
@@ -240,13 +240,13 @@ namespace Gallerex.MonsterDash.Documents{
 		/// </summary>
 		public static DocEntryRuleEntity Create(int entryRuleId, List<LanguageCode> languageCodeList)
 		{
-			// Both the core rule and every text receive entryRuleId, and the entity is marked NEW
+			// Both the core rule and every text receive entryRuleId, and the entity is marked New
 			// for its first store.
 			DocEntryRule docEntryRule = DocEntryRule.Create(entryRuleId);
 			Dictionary<LanguageCode, DocEntryRuleText> docEntryRuleTextDictionary = CreateEntryRuleTextDictionary(entryRuleId, languageCodeList);
 			DocEntryRuleEntity docEntryRuleEntity = new DocEntryRuleEntity() {
 				DocEntryRule = docEntryRule,
-				DataStatusCode = DataStatusCode.NEW,
+				DataStatusCode = DataStatusCode.New,
 				DocEntryRuleTextDictionary = docEntryRuleTextDictionary
 			};
 

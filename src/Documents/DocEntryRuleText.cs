@@ -130,7 +130,7 @@ namespace Gallerex.MonsterDash.Documents {
 		public static DocEntryRuleText Create(int entryRuleId, LanguageCode languageCode) {
 			// Name and description are left unset, so a new text has no name until edited.
 			var docEntryRuleText = new DocEntryRuleText() {
-				DataStatusCode = DataStatusCode.NEW,
+				DataStatusCode = DataStatusCode.New,
 				EntryRuleId = entryRuleId,
 				LanguageCode = languageCode
 			};

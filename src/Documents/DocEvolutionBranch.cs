@@ -329,7 +329,7 @@ namespace Gallerex.MonsterDash.Documents
             // Creates a branch with no materials, zero gold cost and unset monster ids.
             DocEvolutionBranch docEvolutionBranch = new DocEvolutionBranch
             {
-                DataStatusCode = DataStatusCode.CREATE,
+                DataStatusCode = DataStatusCode.New,
                 EvolutionBranchId = evolutionBranchId,
                 EvolutionLineId = evolutionLineId,
             };

@@ -96,7 +96,7 @@ namespace Gallerex.MonsterDash.Documents
 		}
 
 
-		public void ResetModified()
+		public override void ResetModified()
 		{
 			// Clears the flag on the entity, the branch record and every text, so Modified reads
 			// false afterwards.
@@ -168,7 +168,7 @@ namespace Gallerex.MonsterDash.Documents
 		}
 
 		/// <summary>
-		/// Makes one new text per listed language, all with status Created. A repeated language
+		/// Makes one new text per listed language, all with status New. A repeated language
 		/// code makes Add throw ArgumentException.
 		/// </summary>
 		private static Dictionary< LanguageCode, DocEvolutionBranchText > CreateEvolutionBranchTextDictionary( int evolutionBranchId, List< LanguageCode > languageCodeList )
@@ -197,7 +197,7 @@ namespace Gallerex.MonsterDash.Documents
 			DocEvolutionBranchEntity docEvolutionBranchEntity = new DocEvolutionBranchEntity()
 			{
 				DocEvolutionBranch = t1,
-				DataStatusCode   = DataStatusCode.Created,
+				DataStatusCode   = DataStatusCode.New,
 				DocEvolutionBranchTextDictionary = t2,
 			};
 
@@ -270,7 +270,7 @@ namespace Gallerex.MonsterDash.Documents
 			DocEvolutionBranchText instance = new DocEvolutionBranchText()
 			{
 				EvolutionBranchId      = -1,
-				LanguageCode = (LanguageCode) -1,
+				LanguageCode = (LanguageCode)(-1),
 			};
 
 			INVALID = instance;
@@ -353,7 +353,7 @@ namespace Gallerex.MonsterDash.Documents
 		{
 			DocEvolutionBranchText docEvolutionBranchText = new DocEvolutionBranchText()
 			{
-				DataStatusCode         = DataStatusCode.Created,
+				DataStatusCode         = DataStatusCode.New,
 				EvolutionBranchId   = evolutionBranchId,
 				LanguageCode = languageCode,
 			};

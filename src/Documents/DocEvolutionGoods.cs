@@ -86,13 +86,13 @@ namespace Gallerex.MonsterDash.Documents
 		}
 
 		/// <summary>
-		/// The new record has status Created and is already flagged modified by the id setter.
+		/// The new record has status New and is already flagged modified by the id setter.
 		/// </summary>
 		public static DocEvolutionGoods Create( int evolutionGoodsId )
 		{
 			DocEvolutionGoods docEvolutionGoods = new DocEvolutionGoods()
 			{
-				DataStatusCode     = DataStatusCode.Created,
+				DataStatusCode     = DataStatusCode.New,
 				EvolutionGoodsId = evolutionGoodsId,
 			};
 

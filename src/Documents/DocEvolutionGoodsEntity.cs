@@ -92,7 +92,7 @@ namespace Gallerex.MonsterDash.Documents
 		}
 
 
-		public void ResetModified()
+		public override void ResetModified()
 		{
 			modified = false;
 
@@ -182,7 +182,7 @@ namespace Gallerex.MonsterDash.Documents
 			DocEvolutionGoodsEntity docEvolutionGoodsEntity = new DocEvolutionGoodsEntity()
 			{
 				DocEvolutionGoods = t1,
-				DataStatusCode   = DataStatusCode.Created,
+				DataStatusCode   = DataStatusCode.New,
 				DocEvolutionGoodsTextDictionary = t2,
 			};
 

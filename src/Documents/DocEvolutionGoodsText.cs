@@ -175,7 +175,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocEvolutionGoodsText docEvolutionGoodsText = new DocEvolutionGoodsText
             {
-                DataStatusCode = DataStatusCode.None,
+                DataStatusCode = DataStatusCode.New,
                 EvolutionGoodsId = evolutionGoodsId,
                 LanguageCode = languageCode
             };

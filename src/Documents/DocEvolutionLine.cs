@@ -41,7 +41,7 @@ namespace Gallerex.MonsterDash.Documents
 		/// <summary>
 		/// Starts as the enum value -1, which is not tied to any named code here.
 		/// </summary>
-		private AttributeTypeCode     attributeTypeCode = (AttributeTypeCode) -1;
+		private AttributeTypeCode     attributeTypeCode = (AttributeTypeCode)(-1);
 		public  AttributeTypeCode     AttributeTypeCode
 		{
 			get { return attributeTypeCode; }
@@ -94,13 +94,13 @@ namespace Gallerex.MonsterDash.Documents
 		}
 
 		/// <summary>
-		/// Returns a record with status Created that is already flagged modified by its setters.
+		/// Returns a record with status New that is already flagged modified by its setters.
 		/// </summary>
 		public static DocEvolutionLine Create( int evolutionLineId, AttributeTypeCode attributeTypeCode )
 		{
 			DocEvolutionLine docEvolutionLine = new DocEvolutionLine()
 			{
-				DataStatusCode     = DataStatusCode.Created,
+				DataStatusCode     = DataStatusCode.New,
 				EvolutionLineId      = evolutionLineId,
 				AttributeTypeCode = attributeTypeCode,
 			};

@@ -127,7 +127,7 @@ namespace Gallerex.MonsterDash.Documents
         /// <summary>
         /// 編集済みをリセット
         /// </summary>
-        public void ResetModified()
+        public override void ResetModified()
         {
             // Clears this wrapper's own flag first, then the line and every text, so Modified
             // returns false afterwards.
@@ -255,7 +255,7 @@ namespace Gallerex.MonsterDash.Documents
             DocEvolutionLineEntity docEvolutionLineEntity = new DocEvolutionLineEntity
             {
                 DocEvolutionLine = docEvolutionLine,
-                DataStatusCode = DataStatusCode.None,
+                DataStatusCode = DataStatusCode.New,
                 DocEvolutionLineTextDictionary = docEvolutionLineTextDictionary
             };
             return docEvolutionLineEntity;

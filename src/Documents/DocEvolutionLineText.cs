@@ -26,7 +26,7 @@ namespace Gallerex.MonsterDash.Documents
 			DocEvolutionLineText instance = new DocEvolutionLineText()
 			{
 				EvolutionLineId      = -1,
-				LanguageCode = (LanguageCode) -1,
+				LanguageCode = (LanguageCode)(-1),
 			};
 
 			INVALID = instance;
@@ -108,13 +108,13 @@ namespace Gallerex.MonsterDash.Documents
 		}
 
 		/// <summary>
-		/// Makes a text with status Created for the given line and language.
+		/// Makes a text with status New for the given line and language.
 		/// </summary>
 		public static DocEvolutionLineText Create( int evolutionLineId, LanguageCode languageCode )
 		{
 			DocEvolutionLineText docEvolutionLineText = new DocEvolutionLineText()
 			{
-				DataStatusCode         = DataStatusCode.Created,
+				DataStatusCode         = DataStatusCode.New,
 				EvolutionLineId      = evolutionLineId,
 				LanguageCode = languageCode,
 			};

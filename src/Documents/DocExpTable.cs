@@ -162,7 +162,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocExpTable docExpTable = new DocExpTable
             {
-                DataStatusCode = DataStatusCode.None,
+                DataStatusCode = DataStatusCode.New,
                 ExpTableId = expTableId
             };
 

@@ -92,7 +92,7 @@ namespace Gallerex.MonsterDash.Documents
 		/// Clears the flag on the entity, the table row and every level row, so Modified reads
 		/// false afterwards.
 		/// </summary>
-		public void ResetModified()
+		public override void ResetModified()
 		{
 			modified = false;
 			this.DocExpTable.ResetModified();
@@ -183,7 +183,7 @@ namespace Gallerex.MonsterDash.Documents
 
             DocExpTableEntity docExpTableEntity = new DocExpTableEntity
 			{
-                DataStatusCode = DataStatusCode.CREATE,
+                DataStatusCode = DataStatusCode.New,
                 DocExpTable = docExpTable,
                 DocExpTableLevelList = docExpTableLevelList,
             };

@@ -185,7 +185,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocExpTableLevel docExpTableLevel = new DocExpTableLevel
             {
-                DataStatusCode = DataStatusCode.None,
+                DataStatusCode = DataStatusCode.New,
                 ExpTableId = expId,
                 Level = level
             };

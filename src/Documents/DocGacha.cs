@@ -339,10 +339,10 @@ namespace Gallerex.MonsterDash.Documents
 
 		public static DocGacha Create(int gachalId)
 		{
-			// A new document starts with DataStatusCode INVALID, whatever id it is given.
+			// A new document starts with DataStatusCode New, whatever id it is given.
 			DocGacha docGacha = new()
 			{
-				DataStatusCode = DataStatusCode.INVALID,
+				DataStatusCode = DataStatusCode.New,
 				GachaId = gachalId,
 
 			};

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using Gallerex.Sdk.Codes;
 using Gallerex.Sdk.Data.ActionData;
-using Gallerex.Sdk.ToolDataContainer;
+using Gallerex.Sdk;
 using Gallerex.Sdk.Util;
 
 namespace Gallerex.MonsterDash.Documents
@@ -47,7 +47,7 @@ namespace Gallerex.MonsterDash.Documents
 
 		/// <summary>
 		/// The placeholder holds the invalid gacha document, an empty group list and one text for
-		/// the current Settings.LanguageCode, so GachaName and ToString lookups on it find a key.
+		/// the current ToolDataContainer.LanguageCode, so GachaName and ToString lookups on it find a key.
 		/// </summary>
 		static DocGachaEntity()
 		{
@@ -132,10 +132,10 @@ namespace Gallerex.MonsterDash.Documents
 		public string				GachaName
 		{
 			// Throws KeyNotFoundException when no text exists for the current
-			// Settings.LanguageCode.
+			// ToolDataContainer.LanguageCode.
 			get
 			{
-				DocGachaText			docGachaText = this.DocGachaTextDictionary[Settings.LanguageCode];
+				DocGachaText			docGachaText = this.DocGachaTextDictionary[ToolDataContainer.LanguageCode];
 				string					gachaName = docGachaText.GachaName;
 
 				return gachaName;
@@ -165,7 +165,7 @@ namespace Gallerex.MonsterDash.Documents
 		/// Clears the flag on the entity and on every child, including monster groups, so Modified
 		/// reads false afterwards.
 		/// </summary>
-		public void						ResetModified()
+		public override void						ResetModified()
 		{
 			modified = false;
 			this.DocGacha.ResetModified();
@@ -271,7 +271,7 @@ namespace Gallerex.MonsterDash.Documents
 		{
 			// Reference comparison with the shared placeholder, whose gacha id is not a real id.
 			if (this != INVALID) {
-				return string.Format("{0:D4}:{1}", DocGacha.GachaId, DocGachaTextDictionary[Settings.LanguageCode].GachaName);
+				return string.Format("{0:D4}:{1}", DocGacha.GachaId, DocGachaTextDictionary[ToolDataContainer.LanguageCode].GachaName);
 			} else {
 				return "--------";
 			}
@@ -295,7 +295,7 @@ namespace Gallerex.MonsterDash.Documents
 		private static Dictionary<LanguageCode, DocGachaText>
 								CreateGachaTextDictionary(int actionSkillId)
 		{
-			return CreateGachaTextDictionary(actionSkillId, new List<LanguageCode> { Settings.LanguageCode });
+			return CreateGachaTextDictionary(actionSkillId, new List<LanguageCode> { ToolDataContainer.LanguageCode });
 		}
 
 		/// <summary>
@@ -319,7 +319,7 @@ namespace Gallerex.MonsterDash.Documents
 
 		/// <summary>
 		/// Builds a new gacha with no monster groups and one blank text per requested language, all
-		/// marked NEW. DataStatusCode is assigned after DocGacha in the initializer because the
+		/// marked New. DataStatusCode is assigned after DocGacha in the initializer because the
 		/// property forwards to DocGacha.
 		/// </summary>
 		public static DocGachaEntity	Create(int gachaId, List<LanguageCode> languageCodeList)
@@ -330,7 +330,7 @@ namespace Gallerex.MonsterDash.Documents
 
 			DocGachaEntity				docGachaEntity = new DocGachaEntity() {
 				DocGacha = docGacha,
-				DataStatusCode = DataStatusCode.NEW,
+				DataStatusCode = DataStatusCode.New,
 				DocGachaTextDictionary = docGachaTextDictionary,
 				DocGachaMonsterGroupList = docGachaMonsterGroupList
 			};

@@ -236,11 +236,11 @@ namespace Gallerex.MonsterDash.Documents
 
 		public static DocGachaMonsterGroup Create(int gachalId,int monsterGrupId, string monsterGroupName)
 		{
-			// A new row starts with DataStatusCode INVALID and takes the id, group and name given
+			// A new row starts with DataStatusCode New and takes the id, group and name given
 			// by the caller.
 			DocGachaMonsterGroup docGachaMonsterGroup = new()
 			{
-				DataStatusCode = DataStatusCode.INVALID,
+				DataStatusCode = DataStatusCode.New,
 				GachaId = gachalId,
 				MonsterGroupId = monsterGrupId,
 				MonsterGroupName = monsterGroupName,

@@ -171,12 +171,12 @@ namespace Gallerex.MonsterDash.Documents
 		#region Public Static Methods
 
 		/// <summary>
-		/// New text starts with status NEW and no name or description.
+		/// New text starts with status New and no name or description.
 		/// </summary>
 		public static DocGachaText			Create(int gacharId, LanguageCode languageCode)
 		{
 			DocGachaText				docGachaText = new DocGachaText() {
-				DataStatusCode = DataStatusCode.NEW,
+				DataStatusCode = DataStatusCode.New,
 				GachaId = gacharId,
 				LanguageCode = languageCode
 			};

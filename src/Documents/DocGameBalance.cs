@@ -243,7 +243,7 @@ namespace Gallerex.MonsterDash.Documents
 				superFusionActionSkillExpRate = 1.0f
 			};
 			DocGameBalance				docGameBalance = new DocGameBalance() {
-				DataStatusCode = Gallerex.Sdk.Codes.DataStatusCode.NEW,
+				DataStatusCode = Gallerex.Sdk.Codes.DataStatusCode.New,
 				GameBalanceId = gameBalanceId,
 				gameBalanceParam = gameBalanceParam
 			};

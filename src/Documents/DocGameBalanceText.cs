@@ -128,13 +128,13 @@ namespace Gallerex.MonsterDash.Documents
         #endregion
 
         /// <summary>
-        /// New texts start in INSERT status so they are saved as new rows.
+        /// New texts start in New status so they are saved as new rows.
         /// </summary>
         public static DocGameBalanceText Create(int GameBalanceId, LanguageCode languageCode)
         {
             DocGameBalanceText docGameBalanceText = new DocGameBalanceText
             {
-                DataStatusCode = Gallerex.Sdk.Codes.DataStatusCode.INSERT,
+                DataStatusCode = Gallerex.Sdk.Codes.DataStatusCode.New,
                 GameBalanceId = GameBalanceId,
                 LanguageCode = languageCode
             };

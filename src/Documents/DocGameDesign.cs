@@ -530,7 +530,7 @@ namespace Gallerex.MonsterDash.Documents
         #endregion
 
         /// <summary>
-        /// Builds a new design in INSERT status with default values. Unset starter monsters,
+        /// Builds a new design in New status with default values. Unset starter monsters,
         /// tutorial stages, reward and level list keep GameDesignParam's own defaults.
         /// </summary>
         public static DocGameDesign Create(int gameDesignId)
@@ -552,7 +552,7 @@ namespace Gallerex.MonsterDash.Documents
 
             DocGameDesign docGameDesign = new DocGameDesign
             {
-                DataStatusCode = DataStatusCode.INSERT,
+                DataStatusCode = DataStatusCode.New,
                 GameDesignId = gameDesignId,
                 GameDesignParam = param
             };

@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 using Gallerex.Sdk.Codes;
 using Gallerex.Sdk.Data.ActionData;
 using Gallerex.Sdk.Util;
-using Gallerex.Sdk.ToolDataContainer;
+using Gallerex.Sdk;
 
 namespace Gallerex.MonsterDash.Documents
 {
@@ -37,7 +37,7 @@ namespace Gallerex.MonsterDash.Documents
 		#region Constructors & Destructor
 
 		/// <summary>
-		/// The placeholder gets one text for the current Settings.LanguageCode so name lookups on
+		/// The placeholder gets one text for the current ToolDataContainer.LanguageCode so name lookups on
 		/// it find a key.
 		/// </summary>
 		static DocGameDesignEntity()
@@ -116,8 +116,8 @@ namespace Gallerex.MonsterDash.Documents
 			get
 			{
 				// Throws KeyNotFoundException when no text exists for the current
-				// Settings.LanguageCode.
-				DocGameDesignText				docGameDesignText = this.DocGameDesignTextDictionary[Settings.LanguageCode];
+				// ToolDataContainer.LanguageCode.
+				DocGameDesignText				docGameDesignText = this.DocGameDesignTextDictionary[ToolDataContainer.LanguageCode];
 				string							gameDesignName = docGameDesignText.GameDesignName;
 
 				return gameDesignName;
@@ -146,7 +146,7 @@ namespace Gallerex.MonsterDash.Documents
 		/// <summary>
 		/// Clears the entity flag and the flags of the document and every text.
 		/// </summary>
-		public void					ResetModified()
+		public override void					ResetModified()
 		{
 			modified = false;
 			this.DocGameDesign.ResetModified();
@@ -217,7 +217,7 @@ namespace Gallerex.MonsterDash.Documents
 		public override string		ToString()
 		{
 			if (this != INVALID) {
-				return string.Format("{0:D4}:{1}", DocGameDesign.GameDesignId, DocGameDesignTextDictionary[Settings.LanguageCode].GameDesignName);
+				return string.Format("{0:D4}:{1}", DocGameDesign.GameDesignId, DocGameDesignTextDictionary[ToolDataContainer.LanguageCode].GameDesignName);
 			} else {
 				return "--------";
 			}
@@ -233,7 +233,7 @@ namespace Gallerex.MonsterDash.Documents
 		private static Dictionary<LanguageCode, DocGameDesignText>
 									CreateGameDesignTextDictionary(int actionSkillId)
 		{
-			return CreateGameDesignTextDictionary(actionSkillId, new List<LanguageCode> { Settings.LanguageCode });
+			return CreateGameDesignTextDictionary(actionSkillId, new List<LanguageCode> { ToolDataContainer.LanguageCode });
 		}
 
 		/// <summary>
@@ -266,7 +266,7 @@ namespace Gallerex.MonsterDash.Documents
 
 			DocGameDesignEntity		docGameDesignEntity = new DocGameDesignEntity() {
 				DocGameDesign = docGameDesign,
-				DataStatusCode = DataStatusCode.NEW,
+				DataStatusCode = DataStatusCode.New,
 				DocGameDesignTextDictionary = docGameDesignTextDictionary
 			};
 

@@ -127,13 +127,13 @@ namespace Gallerex.MonsterDash.Documents
         #endregion
 
         /// <summary>
-        /// New texts start in INSERT status so they are saved as new rows.
+        /// New texts start in New status so they are saved as new rows.
         /// </summary>
         public static DocGameDesignText Create(int GameDesignId, LanguageCode languageCode)
         {
             DocGameDesignText docGameDesignText = new DocGameDesignText
             {
-                DataStatusCode = Gallerex.Sdk.Codes.DataStatusCode.INSERT,
+                DataStatusCode = Gallerex.Sdk.Codes.DataStatusCode.New,
                 GameDesignId = GameDesignId,
                 LanguageCode = languageCode
             };

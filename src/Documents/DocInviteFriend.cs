@@ -237,10 +237,10 @@ namespace Gallerex.MonsterDash.Documents
 		///------------------------------------------------------------------------
 		public static DocInviteFriend Create(int inviteFriendId)
 		{
-			// New documents start with Create status and an empty reward list, not the null that
+			// New documents start with New status and an empty reward list, not the null that
 			// setting the list could leave.
 			DocInviteFriend docInviteFriend = new DocInviteFriend() {
-					DataStatusCode = DataStatusCode.Create
+					DataStatusCode = DataStatusCode.New
 					, InviteFriendId = inviteFriendId
 					, InviteFriendRewardList = new List<DocInviteFriend.InviteFriendReward>()
 				};

@@ -100,7 +100,7 @@ namespace Gallerex.MonsterDash.Documents
 		/// Clears the edit flag on the entity, the reward and every language text, so Modified
 		/// reads false afterwards.
 		/// </summary>
-		public void ResetModified()
+		public override void ResetModified()
 		{
 			modified = false;
 			DocInviteFriend.ResetModified();

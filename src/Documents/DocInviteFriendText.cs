@@ -18,7 +18,7 @@ namespace Gallerex.MonsterDash.Documents
 		#region Static Field
 
 		/// <summary>
-		/// Sentinel text with id -1 and LanguageCode.Invalid; the second assignment in the static
+		/// Sentinel text with id -1 and LanguageCode.INVALID; the second assignment in the static
 		/// constructor replaces the first.
 		/// </summary>
 		public static DocInviteFriendText INVALID;
@@ -29,7 +29,7 @@ namespace Gallerex.MonsterDash.Documents
 			INVALID = new DocInviteFriendText()
 			{
 				InviteFriendId = -1,
-				LanguageCode = LanguageCode.Invalid
+				LanguageCode = LanguageCode.INVALID
 			};
 		}
 

@@ -83,11 +83,11 @@ namespace Gallerex.MonsterDash.Documents {
 		}
 
 		/// <summary>
-		/// New rows start out flagged Created.
+		/// New rows start out flagged New.
 		/// </summary>
 		public static DocItem Create( int itemId ) {
 			DocItem docItem = new DocItem {
-				DataStatusCode = DataStatusCode.Created,
+				DataStatusCode = DataStatusCode.New,
 				ItemId = itemId
 			};
 			return docItem;

@@ -86,7 +86,7 @@ namespace Gallerex.MonsterDash.Documents {
 		/// <summary>
 		/// Clears every flag that Modified reads.
 		/// </summary>
-		public void ResetModified() {
+		public override void ResetModified() {
 			modified = false;
 			DocItem.ResetModified();
 			foreach ( KeyValuePair<LanguageCode , DocItemText> _DocItemTextPair in DocItemTextDictionary) {
@@ -172,7 +172,7 @@ namespace Gallerex.MonsterDash.Documents {
 			
 			DocItemEntity docItemEntity = new DocItemEntity {
 				DocItem = docItem,
-				DataStatusCode = DataStatusCode.Created,
+				DataStatusCode = DataStatusCode.New,
 				DocItemTextDictionary = docItemTextDictionary
 			};
 			return docItemEntity;

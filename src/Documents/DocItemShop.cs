@@ -169,7 +169,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocItemShop docItemShop = new DocItemShop
             {
-                DataStatusCode = DataStatusCode.INSERT
+                DataStatusCode = DataStatusCode.New
                 ,
                 ItemShopId = ItemShopId
             };

@@ -87,7 +87,7 @@ namespace Gallerex.MonsterDash.Documents {
 		/// <summary>
 		/// Clears every flag that Modified reads, so Modified is false afterwards.
 		/// </summary>
-		public void ResetModified() {
+		public override void ResetModified() {
 			modified = false;
 			DocItemShop.ResetModified();
 			foreach ( KeyValuePair<LanguageCode , DocItemShopText> _DocItemShopTextPair in DocItemShopTextDictionary) {
@@ -176,7 +176,7 @@ namespace Gallerex.MonsterDash.Documents {
 			
 			DocItemShopEntity docItemShopEntity = new DocItemShopEntity {
 				DocItemShop = docItemShop,
-				DataStatusCode = DataStatusCode.Created,
+				DataStatusCode = DataStatusCode.New,
 				DocItemShopTextDictionary = docItemShopTextDictionary
 			};
 			return docItemShopEntity;

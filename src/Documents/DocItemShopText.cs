@@ -94,7 +94,7 @@ namespace Gallerex.MonsterDash.Documents {
 
 		public static DocItemShopText Create( int ItemShopId, LanguageCode languageCode ) {
 			DocItemShopText docItemShopText = new DocItemShopText {
-				DataStatusCode = DataStatusCode.Created,
+				DataStatusCode = DataStatusCode.New,
 				ItemShopId = ItemShopId,
 				LanguageCode = languageCode
 			};

@@ -94,7 +94,7 @@ namespace Gallerex.MonsterDash.Documents {
 
 		public static DocItemText Create( int itemId, LanguageCode languageCode ) {
 			DocItemText docItemText = new DocItemText {
-				DataStatusCode = DataStatusCode.Created,
+				DataStatusCode = DataStatusCode.New,
 				ItemId = itemId,
 				LanguageCode = languageCode
 			};

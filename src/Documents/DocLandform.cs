@@ -381,13 +381,13 @@ namespace Gallerex.MonsterDash.Documents
         #endregion
 
         /// <summary>
-        /// Only the id and INSERT status are set; codes keep INVALID and rates stay 0.0.
+        /// Only the id and New status are set; codes keep INVALID and rates stay 0.0.
         /// </summary>
         public static DocLandform Create(int landformId)
         {
             DocLandform docLandform = new DocLandform
             {
-                DataStatusCode = Gallerex.Sdk.Codes.DataStatusCode.INSERT,
+                DataStatusCode = Gallerex.Sdk.Codes.DataStatusCode.New,
                 LandformId = landformId
             };
 

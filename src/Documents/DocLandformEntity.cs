@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Gallerex.Sdk;
 using Gallerex.MonsterDash.Documents;
 using Gallerex.MonsterDash.Codes;
+using Gallerex.MonsterDash.Data;
 using Gallerex.Sdk.Codes;
 using Gallerex.Sdk.Util;
 using System.Xml.Serialization;
@@ -151,7 +152,7 @@ namespace Gallerex.MonsterDash.Documents
         /// <summary>
         /// 状態をリセットする
         /// </summary>
-        public void ResetModified()
+        public override void ResetModified()
         {
             // Clears the flags on the entity, the landform and every text.
             modified = false;
@@ -253,7 +254,7 @@ namespace Gallerex.MonsterDash.Documents
         }
 
         /// <summary>
-        /// Creates the landform and one text for each listed language, all in INSERT status. A
+        /// Creates the landform and one text for each listed language, all in New status. A
         /// duplicate language in the list throws ArgumentException.
         /// </summary>
         public static DocLandformEntity Create(int monsterId, List<LanguageCode> languageCodeList)
@@ -264,7 +265,7 @@ namespace Gallerex.MonsterDash.Documents
             DocLandformEntity docLandformEntity = new DocLandformEntity
             {
                 DocLandform = docLandform,
-                DataStatusCode = DataStatusCode.INSERT,
+                DataStatusCode = DataStatusCode.New,
                 DocLandformTextDictionary = docLandformTextDictionary
             };
 

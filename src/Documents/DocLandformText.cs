@@ -147,13 +147,13 @@ namespace Gallerex.MonsterDash.Documents
         #endregion
 
         /// <summary>
-        /// New texts start in INSERT status so they are saved as new rows.
+        /// New texts start in New status so they are saved as new rows.
         /// </summary>
         public static DocLandformText Create(int landformId, LanguageCode languageCode)
         {
             DocLandformText docLandformText = new DocLandformText
             {
-                DataStatusCode = Gallerex.Sdk.Codes.DataStatusCode.INSERT,
+                DataStatusCode = Gallerex.Sdk.Codes.DataStatusCode.New,
                 LandformId = landformId,
                 LanguageCode = languageCode
             };

@@ -116,7 +116,7 @@ namespace Gallerex.MonsterDash.Documents
 		//--------------------------------------------------------------------------------
 		// 配下のモディファイド解除
 		//--------------------------------------------------------------------------------
-		public void ResetModified() {
+		public override void ResetModified() {
 			// Clears the flag on the entity, the skill and every text, so Modified reads false
 			// afterwards.
 			modified = false;

@@ -95,7 +95,7 @@ namespace Gallerex.MonsterDash.Documents
 		/// <summary>
 		/// Clears the edit flag on every part, so Modified reads false afterwards.
 		/// </summary>
-		public void ResetModified()
+		public override void ResetModified()
 		{
 			modified = false;
 			DocLoginBonus.ResetModified();

@@ -18,7 +18,7 @@ namespace Gallerex.MonsterDash.Documents
 		#region Static Field
 
 		/// <summary>
-		/// Sentinel text with id -1 and LanguageCode.Invalid; the second assignment replaces the
+		/// Sentinel text with id -1 and LanguageCode.INVALID; the second assignment replaces the
 		/// first.
 		/// </summary>
 		public static DocLoginBonusText INVALID;
@@ -29,7 +29,7 @@ namespace Gallerex.MonsterDash.Documents
 			INVALID = new DocLoginBonusText()
 			{
 				LoginBonusId = -1,
-				LanguageCode = LanguageCode.Invalid
+				LanguageCode = LanguageCode.INVALID
 			};
 		}
 

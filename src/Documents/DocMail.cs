@@ -153,7 +153,7 @@ namespace Gallerex.MonsterDash.Documents {
 
 		public static DocMail Create( int mailId ) {
 			DocMail docMail = new DocMail {
-				DataStatusCode = DataStatusCode.Created,
+				DataStatusCode = DataStatusCode.New,
 				MailId = mailId
 			};
 			return docMail;

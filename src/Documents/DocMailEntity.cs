@@ -137,7 +137,7 @@ namespace Gallerex.MonsterDash.Documents
         /**
          * 変更フラグをリセットします.
          */
-        public void ResetModified()
+        public override void ResetModified()
         {
             // Clears the flag on every level that Modified reads, so Modified is false afterwards.
             modified = false;
@@ -254,7 +254,7 @@ namespace Gallerex.MonsterDash.Documents
 
             Dictionary<LanguageCode, DocMailText> docMailTextDictionary = CreateMailTextDictionary(monsterId, languageCodeList);
 
-            DocMailEntity docMailEntity = new DocMailEntity() { DocMail = docMail, DataStatusCode = DataStatusCode.CREATE , DocMailTextDictionary = docMailTextDictionary };
+            DocMailEntity docMailEntity = new DocMailEntity() { DocMail = docMail, DataStatusCode = DataStatusCode.New , DocMailTextDictionary = docMailTextDictionary };
 
             return docMailEntity;
         }

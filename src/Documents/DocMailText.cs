@@ -88,9 +88,9 @@ namespace Gallerex.MonsterDash.Documents
 
         static DocMailText()
         {
-            // INVALID is replaced right away by an instance with id -1 and LANG_XX.
+            // INVALID is replaced right away by an instance with id -1 and LanguageCode.INVALID.
             INVALID = new DocMailText();
-            DocMailText invalidDocMailText = new DocMailText() { MailId = -1, LanguageCode = LanguageCode.LANG_XX };
+            DocMailText invalidDocMailText = new DocMailText() { MailId = -1, LanguageCode = LanguageCode.INVALID };
             INVALID = invalidDocMailText;
         }
 
@@ -150,7 +150,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocMailText docMailText = new DocMailText()
             {
-                DataStatusCode = DataStatusCode.CREATE,
+                DataStatusCode = DataStatusCode.New,
                 MailId = mailId,
                 LanguageCode = languageCode
             };

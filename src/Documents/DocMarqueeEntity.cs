@@ -124,7 +124,7 @@ namespace Gallerex.MonsterDash.Documents
         /// <summary>
         /// Clears the flag on every part, matching what Modified reads.
         /// </summary>
-        public void ResetModified()
+        public override void ResetModified()
         {
             modified = false;
             DocMarquee.ResetModified();
@@ -229,7 +229,7 @@ namespace Gallerex.MonsterDash.Documents
             DocMarqueeEntity entity = new DocMarqueeEntity
             {
                 DocMarquee = docMarquee
-                , DataStatusCode = DataStatusCode.INSERT
+                , DataStatusCode = DataStatusCode.New
                 , DocMarqueeTextDictionary = docMarqueeTextDictionary
             };
             return entity;

@@ -154,13 +154,13 @@ namespace Gallerex.MonsterDash.Documents
         }
 
         /// <summary>
-        /// New texts start as INSERT so they are added, not updated, when saved.
+        /// New texts start as New so they are added, not updated, when saved.
         /// </summary>
         public static DocMarqueeText Create(Int32 marqueeId, LanguageCode languageCode)
         {
             DocMarqueeText docMarqueeText = new DocMarqueeText
             {
-                DataStatusCode = DataStatusCode.INSERT
+                DataStatusCode = DataStatusCode.New
                 , MarqueeId = marqueeId
                 , LanguageCode = languageCode
             };

@@ -248,7 +248,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocMedalShopItem docMedalShopItem = new DocMedalShopItem
             {
-                DataStatusCode = DataStatusCode.INSERT
+                DataStatusCode = DataStatusCode.New
                 , MedalShopItemId = medalShopItemId
                 , MedalShopItemTypeCode = medalShopItemTypeCode
                 , ExtensionLevel = extensionLevel

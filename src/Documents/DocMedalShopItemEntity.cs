@@ -116,7 +116,7 @@ namespace Gallerex.MonsterDash.Documents
         /// <summary>
         /// Clears the same three levels that Modified checks.
         /// </summary>
-        public void ResetModified()
+        public override void ResetModified()
         {
             modified = false;
             DocMedalShopItem.ResetModified();
@@ -211,7 +211,7 @@ namespace Gallerex.MonsterDash.Documents
             DocMedalShopItemEntity entity = new DocMedalShopItemEntity
             {
                 DocMedalShopItem = docMedalShopItem
-                , DataStatusCode = DataStatusCode.INSERT
+                , DataStatusCode = DataStatusCode.New
                 , DocMedalShopItemTextDictionary = docMedalShopItemTextDictionary
             };
             return entity;

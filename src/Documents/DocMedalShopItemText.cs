@@ -135,13 +135,13 @@ namespace Gallerex.MonsterDash.Documents
         }
 
         /// <summary>
-        /// New texts are marked INSERT.
+        /// New texts are marked New.
         /// </summary>
         public static DocMedalShopItemText Create(Int32 medalShopItemId, LanguageCode languageCode)
         {
             DocMedalShopItemText docMedalShopItemText = new DocMedalShopItemText
             {
-                DataStatusCode = DataStatusCode.INSERT
+                DataStatusCode = DataStatusCode.New
                 , MedalShopItemId = medalShopItemId
                 , LanguageCode = languageCode
             };

@@ -204,7 +204,7 @@ namespace Gallerex.MonsterDash.Documents
         private MonsterFamilyCode monsterFamilyCode = MonsterFamilyCode.Invalid;
         private MonsterCategoryCode monsterCategoryCode = MonsterCategoryCode.Invalid;
         private MonsterTypeCode monsterTypeCode = MonsterTypeCode.Invalid;
-        private AttributeTypeCode attributeTypeCode = AttributeTypeCode.Invalid;
+        private AttributeTypeCode attributeTypeCode = AttributeTypeCode.INVALID;
         /// <summary>
         /// Defaults to 1 so the level table has one row and the interpolation takes its
         /// single-level branch.
@@ -867,21 +867,21 @@ namespace Gallerex.MonsterDash.Documents
         }
 
         /// <summary>
-        /// Creates a new document with the given id, marked as valid data, with one Unmatch entry
+        /// Creates a new document with the given id, marked New, with one Unmatch entry
         /// per attribute type and every passive slot empty.
         /// </summary>
         public static DocMonster Create(int monsterId)
         {
             DocMonster doc = new DocMonster();
-            doc.DataStatusCode = DataStatusCode.Valid;
+            doc.DataStatusCode = DataStatusCode.New;
             doc.MonsterId = monsterId;
 
             //属性一致
             var attributeTypeCodeValues = Enum.GetValues(typeof(AttributeTypeCode));
             foreach (AttributeTypeCode attributeTypeCode in attributeTypeCodeValues)
             {
-                // Invalid is a sentinel, not a real attribute, so it gets no match entry.
-                if (attributeTypeCode == AttributeTypeCode.Invalid) continue;
+                // INVALID is a sentinel, not a real attribute, so it gets no match entry.
+                if (attributeTypeCode == AttributeTypeCode.INVALID) continue;
                 var attributeMatch = new AttributeMatch();
                 attributeMatch.AttributeTypeCode = attributeTypeCode;
                 attributeMatch.AttributeMatchCode = AttributeMatchCode.Unmatch;

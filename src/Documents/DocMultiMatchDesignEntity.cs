@@ -99,7 +99,7 @@ namespace Gallerex.MonsterDash.Documents
 		/// Clears the entity flag, the design flag and every text flag, so Modified reads false
 		/// afterwards.
 		/// </summary>
-		public void ResetModified() {
+		public override void ResetModified() {
 			modified = false;
 			DocMultiMatchDesign.ResetModified();
 			foreach ( var kvp in DocMultiMatchDesignTextDictionary )

@@ -63,7 +63,7 @@ namespace Gallerex.MonsterDash.Documents
 			return null;
 		}
 
-		public void ResetModified() {
+		public override void ResetModified() {
 			modified = false;
 			DocMultiPlayWinBonusReward.ResetModified();
 		}

@@ -205,7 +205,7 @@ namespace Gallerex.MonsterDash.Documents {
 		/// </summary>
 		public static DocPassiveSkill Create(int passiveSkillId) {
 			DocPassiveSkill passiveSkill = new DocPassiveSkill {
-				DataStatusCode = DataStatusCode.Editting,
+				DataStatusCode = DataStatusCode.New,
 				PassiveSkillId = passiveSkillId,
 			};
 			return passiveSkill;

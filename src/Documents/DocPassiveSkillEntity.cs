@@ -84,7 +84,7 @@ namespace Gallerex.MonsterDash.Documents {
 			DocPassiveSkillTextDictionary[languageCode] = target;
 			return target;
 		}
-		public void ResetModified() {
+		public override void ResetModified() {
 			this.modified = false;
 			DocPassiveSkill.ResetModified();
 			foreach (var pair in DocPassiveSkillTextDictionary) {
@@ -172,7 +172,7 @@ namespace Gallerex.MonsterDash.Documents {
 			Dictionary<LanguageCode, DocPassiveSkillText> docMonsterTextDictionary = DocPassiveSkillEntity.CreatePassiveSkillTextDictionary( monsterId, languageCodeList );
 			DocPassiveSkillEntity documentEntity = new DocPassiveSkillEntity {
 				DocPassiveSkill = docPassiveSkill,
-				DataStatusCode = DataStatusCode.Editting,
+				DataStatusCode = DataStatusCode.New,
 				DocPassiveSkillTextDictionary = docMonsterTextDictionary
 			};
 			return documentEntity;

@@ -91,7 +91,7 @@ namespace Gallerex.MonsterDash.Documents {
 
 		public static DocPassiveSkillText Create(int passiveSkillId, LanguageCode languageCode) {
 			DocPassiveSkillText skillText = new DocPassiveSkillText {
-				DataStatusCode = DataStatusCode.Editting,
+				DataStatusCode = DataStatusCode.New,
 				PassiveSkillId = passiveSkillId,
 				LanguageCode = languageCode
 			};

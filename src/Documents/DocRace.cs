@@ -442,19 +442,19 @@ namespace Gallerex.MonsterDash.Documents
                 // レース
                 case PlayTypeCode.race:
                     // 初期表示用
-                    raceRankingRewardList.Add(new RaceRankingReward() { RaceResultCode = RaceResultCode.first, RewardBoxId = -1 });
+                    raceRankingRewardList.Add(new RaceRankingReward() { RaceResultCode = RaceResultCode.FirstFinished, RewardBoxId = -1 });
                     // One row for each placing from first to fourth, matching the default
                     // entryTeam of 4.
-                    raceRankingRewardList.Add(new RaceRankingReward() { RaceResultCode = RaceResultCode.second, RewardBoxId = -1 });
-                    raceRankingRewardList.Add(new RaceRankingReward() { RaceResultCode = RaceResultCode.third, RewardBoxId = -1 });
-                    raceRankingRewardList.Add(new RaceRankingReward() { RaceResultCode = RaceResultCode.fourth, RewardBoxId = -1 });
+                    raceRankingRewardList.Add(new RaceRankingReward() { RaceResultCode = RaceResultCode.SecondFinished, RewardBoxId = -1 });
+                    raceRankingRewardList.Add(new RaceRankingReward() { RaceResultCode = RaceResultCode.ThirdFinished, RewardBoxId = -1 });
+                    raceRankingRewardList.Add(new RaceRankingReward() { RaceResultCode = RaceResultCode.FourthFinished, RewardBoxId = -1 });
                     break;
             }
-            // Setting DataStatusCode to add marks the record as new. Assigning through the setters
+            // Setting DataStatusCode to New marks the record as new. Assigning through the setters
             // also leaves modified set.
             DocRace docRace = new DocRace()
             {
-                DataStatusCode = DataStatusCode.add,
+                DataStatusCode = DataStatusCode.New,
                 RaceId = raceId,
                 RaceTrophyRewardList = raceTrophyRewardList,
                 RaceRankingRewardList = raceRankingRewardList

@@ -176,7 +176,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocRaceDesign docRaceDesign = new DocRaceDesign
             {
-                DataStatusCode = DataStatusCode.CREATE,
+                DataStatusCode = DataStatusCode.New,
                 RaceDesignId = RaceDesignId,
             };
             return docRaceDesign;

@@ -120,7 +120,7 @@ namespace Gallerex.MonsterDash.Documents
 		/// <summary>
 		/// Clears the flag on the entity, the design and every text.
 		/// </summary>
-		public void ResetModified()
+		public override void ResetModified()
 		{
 			modified = false;
 			this.DocRaceDesign.ResetModified();
@@ -220,7 +220,7 @@ namespace Gallerex.MonsterDash.Documents
             DocRaceDesignEntity docRaceDesignEntity = new DocRaceDesignEntity
             {
                 DocRaceDesign = docRaceDesign,
-                DataStatusCode = DataStatusCode.CREATE,
+                DataStatusCode = DataStatusCode.New,
                 DocRaceDesignTextDictionary = docRaceDesignTextDictionary,
             };
 

@@ -124,7 +124,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocRaceDesignText docRaceDesignText = new DocRaceDesignText
             {
-                DataStatusCode = DataStatusCode.CREATE,
+                DataStatusCode = DataStatusCode.New,
 
                 RaceDesignId = raceDesignId,
                 LanguageCode = languageCode,

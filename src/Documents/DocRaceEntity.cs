@@ -94,7 +94,7 @@ namespace Gallerex.MonsterDash.Documents
             return docRaceText;
         }
         // ----------------------------------------------------------------------------------
-        public void                     ResetModified()
+        public override void                     ResetModified()
         {
             modified = false;
 
@@ -216,7 +216,7 @@ namespace Gallerex.MonsterDash.Documents
             DocRaceEntity           docRaceEntity = new DocRaceEntity
             {
                 DocRace					= docRace
-            , DataStatusCode			= Gallerex.Sdk.Codes.DataStatusCode.Created
+            , DataStatusCode			= Gallerex.Sdk.Codes.DataStatusCode.New
             , DocRaceTextDictionary		= docRaceTextDictionary
             , DocRaceRivalList			= docRaceRivalList
             };

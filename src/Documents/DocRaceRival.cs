@@ -108,7 +108,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocRaceRival raceRival = new DocRaceRival
             {
-                DataStatusCode      = Gallerex.Sdk.Codes.DataStatusCode.Created
+                DataStatusCode      = Gallerex.Sdk.Codes.DataStatusCode.New
             ,   RaceId              = raceId
             ,   EntryId     = entryId
             };

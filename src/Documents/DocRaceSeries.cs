@@ -207,28 +207,28 @@ namespace Gallerex.MonsterDash.Documents
         {
             List<RaceSeriesTrophyReward> raceSeriesTrophyRewardList = new List<RaceSeriesTrophyReward>();
             List<RaceSeriesRankingReward> raceSeriesRankingRewardList = new List<RaceSeriesRankingReward>();
-            if (playTypeCode == PlayTypeCode.Practice)
+            if (playTypeCode == PlayTypeCode.timeAttack)
             {
                 raceSeriesTrophyRewardList.Add(new RaceSeriesTrophyReward { RaceSeriesTrophyCode = RaceSeriesTrophyCode.Gold, RewardBoxId = -1, TargetTime = 0 });
                 raceSeriesTrophyRewardList.Add(new RaceSeriesTrophyReward { RaceSeriesTrophyCode = RaceSeriesTrophyCode.Silver, RewardBoxId = -1, TargetTime = 0 });
                 raceSeriesTrophyRewardList.Add(new RaceSeriesTrophyReward { RaceSeriesTrophyCode = RaceSeriesTrophyCode.Bronze, RewardBoxId = -1, TargetTime = 0 });
 
-                raceSeriesRankingRewardList.Add(new RaceSeriesRankingReward { RaceResultCode = RaceResultCode.First, RewardBoxId = -1 });
+                raceSeriesRankingRewardList.Add(new RaceSeriesRankingReward { RaceResultCode = RaceResultCode.FirstFinished, RewardBoxId = -1 });
             }
-            else if (playTypeCode == PlayTypeCode.Challenge)
+            else if (playTypeCode == PlayTypeCode.race)
             {
                 raceSeriesTrophyRewardList.Add(new RaceSeriesTrophyReward { RaceSeriesTrophyCode = RaceSeriesTrophyCode.Gold, RewardBoxId = -1, TargetTime = 0 });
                 raceSeriesTrophyRewardList.Add(new RaceSeriesTrophyReward { RaceSeriesTrophyCode = RaceSeriesTrophyCode.Silver, RewardBoxId = -1, TargetTime = 0 });
                 raceSeriesTrophyRewardList.Add(new RaceSeriesTrophyReward { RaceSeriesTrophyCode = RaceSeriesTrophyCode.Bronze, RewardBoxId = -1, TargetTime = 0 });
 
-                raceSeriesRankingRewardList.Add(new RaceSeriesRankingReward { RaceResultCode = RaceResultCode.First, RewardBoxId = -1 });
-                raceSeriesRankingRewardList.Add(new RaceSeriesRankingReward { RaceResultCode = RaceResultCode.Second, RewardBoxId = -1 });
-                raceSeriesRankingRewardList.Add(new RaceSeriesRankingReward { RaceResultCode = RaceResultCode.Third, RewardBoxId = -1 });
-                raceSeriesRankingRewardList.Add(new RaceSeriesRankingReward { RaceResultCode = RaceResultCode.Fourth, RewardBoxId = -1 });
+                raceSeriesRankingRewardList.Add(new RaceSeriesRankingReward { RaceResultCode = RaceResultCode.FirstFinished, RewardBoxId = -1 });
+                raceSeriesRankingRewardList.Add(new RaceSeriesRankingReward { RaceResultCode = RaceResultCode.SecondFinished, RewardBoxId = -1 });
+                raceSeriesRankingRewardList.Add(new RaceSeriesRankingReward { RaceResultCode = RaceResultCode.ThirdFinished, RewardBoxId = -1 });
+                raceSeriesRankingRewardList.Add(new RaceSeriesRankingReward { RaceResultCode = RaceResultCode.FourthFinished, RewardBoxId = -1 });
             }
             DocRaceSeries raceSeries = new DocRaceSeries
             {
-                DataStatusCode      = Gallerex.Sdk.Codes.DataStatusCode.Created
+                DataStatusCode      = Gallerex.Sdk.Codes.DataStatusCode.New
             ,   RaceSeriesId        = raceSeriesId
             ,   RaceSeriesTrophyRewardList	= raceSeriesTrophyRewardList
             ,   RaceSeriesRankingRewardList = raceSeriesRankingRewardList

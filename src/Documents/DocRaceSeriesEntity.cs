@@ -116,7 +116,7 @@ namespace Gallerex.MonsterDash.Documents
 		/// <summary>
 		/// Clears the flag on the entity, the series and every text.
 		/// </summary>
-		public void ResetModified()
+		public override void ResetModified()
 		{
 			modified = false;
 			this.DocRaceSeries.ResetModified();
@@ -243,7 +243,7 @@ namespace Gallerex.MonsterDash.Documents
             DocRaceSeriesEntity docRaceSeriesEntity = new DocRaceSeriesEntity
             {
                 DocRaceSeries = docRaceSeries,
-                DataStatusCode = DataStatusCode.CREATE,
+                DataStatusCode = DataStatusCode.New,
                 DocRaceSeriesTextDictionary = docRaceSeriesTextDictionary,
             };
 

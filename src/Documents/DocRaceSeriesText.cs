@@ -104,7 +104,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocRaceSeriesText raceSeriesText = new DocRaceSeriesText
             {
-                DataStatusCode      = Gallerex.Sdk.Codes.DataStatusCode.Created
+                DataStatusCode      = Gallerex.Sdk.Codes.DataStatusCode.New
             ,   RaceSeriesId        = raceSeriesId
             ,   LanguageCode        = languageCode
             };

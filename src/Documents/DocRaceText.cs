@@ -190,7 +190,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocRaceText docRaceText = new DocRaceText()
             {
-                DataStatusCode = DataStatusCode.add,
+                DataStatusCode = DataStatusCode.New,
                 RaceId = raceId,
                 LanguageCode = languageCode
             };

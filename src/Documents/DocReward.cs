@@ -180,7 +180,7 @@ namespace Gallerex.MonsterDash.Documents {
         public static DocReward Create(int rewardId) {
             DocReward newDocReward = new DocReward();
 
-            newDocReward.DataStatusCode = DataStatusCode.Insert;
+            newDocReward.DataStatusCode = DataStatusCode.New;
             newDocReward.RewardId = rewardId;
 
             return newDocReward;

@@ -107,7 +107,7 @@ namespace Gallerex.MonsterDash.Documents {
             return cloneText;
         }
 
-        public void ResetModified() {
+        public override void ResetModified() {
             this.modified = false;
             this.DocReward.ResetModified();
             foreach (var dataEnemyHp in DocRewardTextDictionary) {
@@ -184,7 +184,7 @@ namespace Gallerex.MonsterDash.Documents {
 
             DocRewardEntity docRewardEntity = new DocRewardEntity();
             docRewardEntity.DocReward = docReward;
-            docRewardEntity.DataStatusCode = DataStatusCode.Insert;
+            docRewardEntity.DataStatusCode = DataStatusCode.New;
             docRewardEntity.DocRewardTextDictionary = docRewardTextDictionary;
 
             return docRewardEntity;

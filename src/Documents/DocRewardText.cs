@@ -116,7 +116,7 @@ namespace Gallerex.MonsterDash.Documents {
         public static DocRewardText Create(int RewardId, LanguageCode languageCode) {
             DocRewardText newDocRewardText = new DocRewardText();
 
-            newDocRewardText.DataStatusCode = DataStatusCode.Insert;
+            newDocRewardText.DataStatusCode = DataStatusCode.New;
             newDocRewardText.RewardId = RewardId;
             newDocRewardText.LanguageCode = languageCode;
 

@@ -186,7 +186,7 @@ namespace Gallerex.MonsterDash.Documents {
 		public static DocRival Create(int raceId) {
 			DocRival newDocRace = new DocRival();
 
-			newDocRace.DataStatusCode = DataStatusCode.Insert;
+			newDocRace.DataStatusCode = DataStatusCode.New;
 			newDocRace.RivalId = raceId;
 
 			return newDocRace;

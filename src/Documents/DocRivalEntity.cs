@@ -90,7 +90,7 @@ namespace Gallerex.MonsterDash.Documents {
 		/// Clears the flag on every child, so Modified reads false until the next edit anywhere in
 		/// the entity.
 		/// </summary>
-		public void ResetModified() {
+		public override void ResetModified() {
 			this.modified = false;
 			DocRival.ResetModified();
 			foreach (DocRivalMonster docRivalMonster in DocRivalMonsterList) {
@@ -203,7 +203,7 @@ namespace Gallerex.MonsterDash.Documents {
 			Dictionary<LanguageCode, DocRivalText> docMonsterTextDictionary = DocRivalEntity.CreateRivalTextDictionary( rivalId, languageCodeList );
 			DocRivalEntity documentEntity = new DocRivalEntity {
 				DocRival = docRival,
-				DataStatusCode = DataStatusCode.Editting,
+				DataStatusCode = DataStatusCode.New,
 				DocRivalTextDictionary = docMonsterTextDictionary,
 				DocRivalMonsterList = docRivalMonsterList
 			};

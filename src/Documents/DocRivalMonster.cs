@@ -236,7 +236,7 @@ namespace Gallerex.MonsterDash.Documents {
         public static DocRivalMonster Create(int rivalId, TeamMemberCode teamMemberCode) {
             DocRivalMonster newDocRaceData = new DocRivalMonster();
 
-            newDocRaceData.DataStatusCode = DataStatusCode.Insert;
+            newDocRaceData.DataStatusCode = DataStatusCode.New;
             newDocRaceData.RivalId = rivalId;
             newDocRaceData.TeamMemberCode = teamMemberCode;
 

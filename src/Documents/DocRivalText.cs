@@ -92,7 +92,7 @@ namespace Gallerex.MonsterDash.Documents {
 
 		public static DocRivalText Create(int rivalId, LanguageCode languageCode) {
 			DocRivalText rivalText = new DocRivalText {
-				DataStatusCode = DataStatusCode.Editting,
+				DataStatusCode = DataStatusCode.New,
 				RivalId = rivalId,
 				LanguageCode = languageCode
 			};

@@ -70,7 +70,7 @@ namespace Gallerex.MonsterDash.Documents
 
         #region Modified関連メソッド
 
-        public void ResetModified()
+        public override void ResetModified()
         {
             this.modified = false;
             // Clears the flag on both the entity and the wrapped season so the entity's Modified

@@ -114,7 +114,7 @@ namespace Gallerex.MonsterDash.Documents
 
         #region Modified関連メソッド
 
-        public void ResetModified()
+        public override void ResetModified()
         {
             this.modified = false;
             this.DocSerialCode.ResetModified();

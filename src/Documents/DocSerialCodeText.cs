@@ -17,7 +17,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocSerialCodeText invalid = new DocSerialCodeText();
             invalid.SerialCodeId = -1;
-            invalid.LanguageCode = LanguageCode.Invalid;
+            invalid.LanguageCode = LanguageCode.INVALID;
             INVALID = invalid;
         }
 

@@ -279,14 +279,14 @@ namespace Gallerex.MonsterDash.Documents
         }
 
         /// <summary>
-        /// Builds a record marked DataNew. Its remaining fields keep their -1 defaults until the
+        /// Builds a record marked New. Its remaining fields keep their -1 defaults until the
         /// caller sets them.
         /// </summary>
         public static DocStage Create(int stageId, PlayTypeCode playTypeCode)
         {
             DocStage docStage = new DocStage();
 
-            docStage.DataStatusCode = DataStatusCode.DataNew;
+            docStage.DataStatusCode = DataStatusCode.New;
 
             docStage.StageId = stageId;
             docStage.PlayTypeCode = playTypeCode;

@@ -141,7 +141,7 @@ namespace Gallerex.MonsterDash.Documents
         /// <summary>
         /// モデファイファルグをリセットする
         /// </summary>
-        public void ResetModified()
+        public override void ResetModified()
         {
             // Clears every flag that Modified reads, so Modified is false right after this call.
             modified = false;
@@ -298,7 +298,7 @@ namespace Gallerex.MonsterDash.Documents
             DocStageEntity docStageEntity = new DocStageEntity
             {
                 DocStage = docStage,
-                DataStatusCode = DataStatusCode.DataNew,
+                DataStatusCode = DataStatusCode.New,
                 DocStageTextDictionary = docStageTextDictionary,
             };
 

@@ -148,8 +148,8 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocStageText docStageText = new DocStageText();
 
-            // New texts start as DataNew, matching the stage created beside them.
-            docStageText.DataStatusCode = DataStatusCode.DataNew;
+            // New texts start as New, matching the stage created beside them.
+            docStageText.DataStatusCode = DataStatusCode.New;
 
             docStageText.StageId = stageId;
             docStageText.LanguageCode = languageCode;

@@ -283,13 +283,13 @@ namespace Gallerex.MonsterDash.Documents
         }
 
         /// <summary>
-        /// Only the id and the DataNew status are set; every range stays at the -1 sentinel.
+        /// Only the id and the New status are set; every range stays at the -1 sentinel.
         /// </summary>
         public static DocUserSegment Create(int userSegmentId)
         {
             DocUserSegment docUserSegment = new DocUserSegment();
 
-            docUserSegment.DataStatusCode = DataStatusCode.DataNew;
+            docUserSegment.DataStatusCode = DataStatusCode.New;
 
             docUserSegment.UserSegmentId = userSegmentId;
 

@@ -136,7 +136,7 @@ namespace Gallerex.MonsterDash.Documents
         /// <summary>
         /// モデファイファルグをリセットする
         /// </summary>
-        public void ResetModified()
+        public override void ResetModified()
         {
             // Resets every flag that Modified checks.
             modified = false;
@@ -264,7 +264,7 @@ namespace Gallerex.MonsterDash.Documents
             DocUserSegmentEntity docUserSegmentEntity = new DocUserSegmentEntity
             {
                 DocUserSegment = docUserSegment,
-                DataStatusCode = DataStatusCode.DataNew,
+                DataStatusCode = DataStatusCode.New,
                 DocUserSegmentTextDictionary = docUserSegmentTextDictionary,
             };
 

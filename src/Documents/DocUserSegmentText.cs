@@ -116,12 +116,11 @@ namespace Gallerex.MonsterDash.Documents {
         }
 
         /// <summary>
-        /// New rows start as DISABLED, so a text that has just been created stays off until someone
-        /// enables it.
+        /// New rows start as New, the status of every record the editor creates.
         /// </summary>
         public static DocUserSegmentText Create(int userSegmentId, LanguageCode languageCode) {
             DocUserSegmentText result = new DocUserSegmentText() {
-                DataStatusCode = DataStatusCode.DISABLED,
+                DataStatusCode = DataStatusCode.New,
                 UserSegmentId = userSegmentId,
                 LanguageCode = languageCode,
             };

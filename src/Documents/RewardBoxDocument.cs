@@ -301,7 +301,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocRewardBox docRewardBox = new DocRewardBox()
             {
-                DataStatusCode = DataStatusCode.add,
+                DataStatusCode = DataStatusCode.New,
                 RewardBoxId = rewardId
             };
             return docRewardBox;
@@ -443,7 +443,7 @@ namespace Gallerex.MonsterDash.Documents
         /// <summary>
         /// 変更フラグを消去する。
         /// </summary>
-        public void ResetModified()
+        public override void ResetModified()
         {
             // Clears the entity's own flag and then every child's, so that the Modified property
             // can report false again afterwards.
@@ -558,7 +558,7 @@ namespace Gallerex.MonsterDash.Documents
             Dictionary<LanguageCode, DocRewardBoxText> docRewardBoxTextDictionary = new Dictionary<LanguageCode, DocRewardBoxText>();
             foreach (LanguageCode languageCode in languageCodeList)
             {
-                // Each text starts with status add and the box's ID.
+                // Each text starts with status New and the box's ID.
                 DocRewardBoxText docRewardBoxText = DocRewardBoxText.Create(rewardSkillId, languageCode);
                 // Add throws ArgumentException if languageCodeList contains the same language
                 // twice.
@@ -584,7 +584,7 @@ namespace Gallerex.MonsterDash.Documents
             DocRewardBoxEntity docRewardBoxEntity = new DocRewardBoxEntity()
             {
                 DocRewardBox = docRewardBox,
-                DataStatusCode = DataStatusCode.add,
+                DataStatusCode = DataStatusCode.New,
                 DocRewardBoxTextDictionary = docRewardBoxTextDictionary
             };
 
@@ -814,7 +814,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocRewardBoxText docRewardBoxText = new DocRewardBoxText()
             {
-                DataStatusCode = DataStatusCode.add,
+                DataStatusCode = DataStatusCode.New,
                 RewardBoxId = rewardBoxId,
                 LanguageCode = languageCode
             };
