@@ -34,7 +34,7 @@ namespace Gallerex.MonsterDash.Documents
 		[XmlIgnore]
 		public override int Id
 		{
-			// Id and status read through to DocCheckPoint, which must be set first.
+			// Id and status go through to DocCheckPoint, which must be set first.
 			get { return this.DocCheckPoint.CheckPointId; }
 		}
 
@@ -43,8 +43,8 @@ namespace Gallerex.MonsterDash.Documents
 		/// </summary>
 		public override DataStatusCode DataStatusCode
 		{
-			// The status has a getter only here.
 			get { return DocCheckPoint.DataStatusCode; }
+			set { DocCheckPoint.DataStatusCode = value; }
 		}
 
 
@@ -184,10 +184,8 @@ namespace Gallerex.MonsterDash.Documents
 		{
 			DocCheckPoint docCheckPoint = DocCheckPoint.Create(checkPointId);
 			List<DocCheckPointPiece> docCheckPointPieceList = CreateCheckPointPieceList(checkPointId);
-			// DataStatusCode is listed before DocCheckPoint here, so it goes through the base
-			// setter, not to the new checkpoint; the checkpoint already carries New from
-			// DocCheckPoint.Create.
-			DocCheckPointEntity docCheckPointEntity = new DocCheckPointEntity{DataStatusCode = DataStatusCode.New, DocCheckPoint = docCheckPoint, DocCheckPointPieceList = docCheckPointPieceList};
+			// DataStatusCode is listed after DocCheckPoint, because its setter writes to it.
+			DocCheckPointEntity docCheckPointEntity = new DocCheckPointEntity{DocCheckPoint = docCheckPoint, DataStatusCode = DataStatusCode.New, DocCheckPointPieceList = docCheckPointPieceList};
 			return docCheckPointEntity;
 		}
 

@@ -43,12 +43,13 @@ namespace Gallerex.MonsterDash.Documents
 		public override int Id { get { return DocExpTable.ExpTableId; } }
 
         /// <summary>
-        /// Only a getter is overridden here, and it reads the status from the wrapped DocExpTable,
-        /// so the entity never keeps a status of its own.
+        /// The status is read from and written to the wrapped DocExpTable, so the entity never
+        /// keeps a status of its own.
         /// </summary>
         public override DataStatusCode DataStatusCode
         {
             get { return DocExpTable.DataStatusCode; }
+            set { DocExpTable.DataStatusCode = value; }
         }
 
         public DocExpTable DocExpTable { get; set; }
@@ -183,8 +184,8 @@ namespace Gallerex.MonsterDash.Documents
 
             DocExpTableEntity docExpTableEntity = new DocExpTableEntity
 			{
-                DataStatusCode = DataStatusCode.New,
                 DocExpTable = docExpTable,
+                DataStatusCode = DataStatusCode.New,
                 DocExpTableLevelList = docExpTableLevelList,
             };
 
