@@ -117,8 +117,7 @@ namespace Gallerex.MonsterDash.Documents
         [XmlIgnore()]
         public DataRace DataRace
         {
-            // Only these five columns are emitted. TopCheckPointRewardBoxId and Memo are not part
-            // of this row.
+            // Memo is not part of this row.
             get
             {
                 DataRace dataRace = new DataRace()
@@ -127,7 +126,8 @@ namespace Gallerex.MonsterDash.Documents
                     race_series_id = RaceSeriesId,
                     round = Round,
                     entry_team = EntryTeam,
-                    course_id = CourseId
+                    course_id = CourseId,
+                    top_check_point_reward_box_id = TopCheckPointRewardBoxId
                 };
 
                 return dataRace;
