@@ -13,13 +13,12 @@ namespace Gallerex.MonsterDash.Documents
 		}
 
 		/// <summary>
-		/// Returns an empty list as written; CheckActionSkillData is not called from here, so no
-		/// messages are produced.
+		/// Returns one message per invalid record; an empty list for a valid document.
 		/// </summary>
 		public List<String> CheckData(DocMonsterDash docMonsterDash)
 		{
 			var result = new List<String>();
-
+			result.AddRange(CheckActionSkillData(docMonsterDash));
 			return result;
 		}
 

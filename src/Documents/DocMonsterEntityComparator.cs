@@ -13,8 +13,7 @@ namespace Gallerex.MonsterDash.Documents
     public class DocMonsterEntityComparator : Comparator, IComparer<DocMonsterEntity>
     {
         /// <summary>
-        /// Values match the column selectors; DISPLAY_TYPE_CODE has no case in Compare, so sorting
-        /// by it (or NONE) leaves every pair equal.
+        /// Values match the column selectors; sorting by NONE leaves every pair equal.
         /// </summary>
         public enum Sort
         {
@@ -144,6 +143,8 @@ namespace Gallerex.MonsterDash.Documents
                     return compare(x.DocMonster.BasePowerUpExp, y.DocMonster.BasePowerUpExp, sortOrder);
                 case Sort.POWER_UP_TYPE_CODE:
                     return compare((int)x.DocMonster.MonsterPowerUpTypeCode, (int)y.DocMonster.MonsterPowerUpTypeCode, sortOrder);
+                case Sort.DISPLAY_TYPE_CODE:
+                    return compare(x.DocMonster.MonsterDisplayTypeFlag, y.DocMonster.MonsterDisplayTypeFlag, sortOrder);
                 case Sort.MAX_LEVEL:
                     return compare(x.DocMonster.MaxLevel, y.DocMonster.MaxLevel, sortOrder);
                 case Sort.MONSTER_NAME:

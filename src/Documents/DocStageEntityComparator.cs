@@ -63,7 +63,7 @@ namespace Gallerex.MonsterDash.Documents
             {
                 case Sort.STAGE_ID:       return (compare(x.DocStage.StageId,       y.DocStage.StageId,       sortOrder));
                 case Sort.DATA_STATUS:    return (compare((int)x.DataStatusCode,    (int)y.DataStatusCode,    sortOrder));
-                case Sort.KEY_STAGE_ID:   return (compare(x.DocStage.StageId,       y.DocStage.StageId,       sortOrder));
+                case Sort.KEY_STAGE_ID:   return (compare(x.DocStage.KeyStageId,    y.DocStage.KeyStageId,    sortOrder));
                 case Sort.ENTRY_RULE_ID:  return (compare(x.DocStage.EntryRuleId,   y.DocStage.EntryRuleId,   sortOrder));
                 // Play and stage type codes are cast to int, so they sort by code number and not
                 // by display name.
