@@ -23,7 +23,6 @@ namespace Gallerex.MonsterDash.Codes
 		public Dictionary<ActionSkillEffectTargetCode, DocCode<ActionSkillEffectTargetCode>> ActionSkillEffectTargetCodeDictionary { get; private set; }
 		public Dictionary<ActionSkillEffectTypeCode, DocCode<ActionSkillEffectTypeCode>> ActionSkillEffectTypeCodeDictionary { get; private set; }
 		public Dictionary<ActionSkillSkillOrSwitchBlockCode, DocCode<ActionSkillSkillOrSwitchBlockCode>> ActionSkillSkillOrSwitchBlockCodeDictionary { get; private set; }
-		public Dictionary<AttributeMatchCode, DocCode<AttributeMatchCode>> AttributeMatchCodeDictionary { get; private set; }
 		public Dictionary<AttributeTypeCode, DocCode<AttributeTypeCode>> AttributeTypeCodeDictionary { get; private set; }
 		public Dictionary<CampaignTypeCode, DocCode<CampaignTypeCode>> CampaignTypeCodeDictionary { get; private set; }
 		public Dictionary<CheckPointItemBombEffectTargetCode, DocCode<CheckPointItemBombEffectTargetCode>> CheckPointItemBombEffectTargetCodeDictionary { get; private set; }
@@ -48,7 +47,6 @@ namespace Gallerex.MonsterDash.Codes
 		public Dictionary<MonsterTypeCode, DocCode<MonsterTypeCode>> MonsterTypeCodeDictionary { get; private set; }
 		public Dictionary<PassiveSkillEffectRangeCode, DocCode<PassiveSkillEffectRangeCode>> PassiveSkillEffectRangeCodeDictionary { get; private set; }
 		public Dictionary<PassiveSkillEffectTypeCode, DocCode<PassiveSkillEffectTypeCode>> PassiveSkillEffectTypeCodeDictionary { get; private set; }
-		public Dictionary<PaymentTypeCode, DocCode<PaymentTypeCode>> PaymentTypeCodeDictionary { get; private set; }
 		public Dictionary<PlayTypeCode, DocCode<PlayTypeCode>> PlayTypeCodeDictionary { get; private set; }
 		public Dictionary<PlayerRankCode, DocCode<PlayerRankCode>> PlayerRankCodeDictionary { get; private set; }
 		public Dictionary<PlayerSubRankCode, DocCode<PlayerSubRankCode>> PlayerSubRankCodeDictionary { get; private set; }
@@ -73,8 +71,6 @@ namespace Gallerex.MonsterDash.Codes
 			ActionSkillEffectTargetCodeDictionary = Labels<ActionSkillEffectTargetCode>(index);
 			ActionSkillEffectTypeCodeDictionary = Labels<ActionSkillEffectTypeCode>(index);
 			ActionSkillSkillOrSwitchBlockCodeDictionary = Labels<ActionSkillSkillOrSwitchBlockCode>(index);
-			AttributeMatchCodeDictionary = Labels(index,
-				(AttributeMatchCode.Unmatch, new[] { "不一致", "Unmatch" }));
 			AttributeTypeCodeDictionary = Labels(index,
 				(AttributeTypeCode.INVALID, new[] { "無効", "Invalid" }));
 			CampaignTypeCodeDictionary = Labels(index,
@@ -114,12 +110,6 @@ namespace Gallerex.MonsterDash.Codes
 				(MonsterTypeCode.Invalid, new[] { "無効", "Invalid" }));
 			PassiveSkillEffectRangeCodeDictionary = Labels<PassiveSkillEffectRangeCode>(index);
 			PassiveSkillEffectTypeCodeDictionary = Labels<PassiveSkillEffectTypeCode>(index);
-			PaymentTypeCodeDictionary = Labels(index,
-				(PaymentTypeCode.INVALID, new[] { "無効", "Invalid" }),
-				(PaymentTypeCode.GOLD, new[] { "ゴールド", "Gold" }),
-				(PaymentTypeCode.CRYSTAL, new[] { "クリスタル", "Crystal" }),
-				(PaymentTypeCode.MEDAL, new[] { "メダル", "Medal" }),
-				(PaymentTypeCode.POINT, new[] { "ガチャポイント", "Gacha point" }));
 			PlayTypeCodeDictionary = Labels(index,
 				(PlayTypeCode.timeAttack, new[] { "タイムアタック", "Time attack" }),
 				(PlayTypeCode.race, new[] { "レース", "Race" }));
