@@ -1,8 +1,8 @@
 // Stands in for the SDK's document base classes (Gallerex.Sdk.Documents): change tracking and
 // status of a record, and XML load and save of a document.
 using System;
-using System.Collections.Generic;
 using System.Collections;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
