@@ -175,13 +175,9 @@ namespace Gallerex.Sdk.Documents
 			IList list = itemType == null ? null : (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(itemType));
 			object value = list ?? Activator.CreateInstance(type);
 			Dictionary<string, MemberInfo> members = itemType == null ? Members(type).ToDictionary(member => member.Name) : null;
-			if (reader.IsEmptyElement)
-			{
-				reader.Read();
-				return type.IsArray ? ToArray(list, itemType) : value;
-			}
+			bool isEmpty = reader.IsEmptyElement;
 			reader.ReadStartElement();
-			while (reader.MoveToContent() == XmlNodeType.Element)
+			while (!isEmpty && reader.MoveToContent() == XmlNodeType.Element)
 			{
 				if (list != null)
 				{
@@ -196,7 +192,10 @@ namespace Gallerex.Sdk.Documents
 					reader.Skip();
 				}
 			}
-			reader.ReadEndElement();
+			if (!isEmpty)
+			{
+				reader.ReadEndElement();
+			}
 			return type.IsArray ? ToArray(list, itemType) : value;
 		}
 
@@ -232,7 +231,22 @@ namespace Gallerex.Sdk.Documents
 			return array;
 		}
 
+		private static readonly Dictionary<System.Type, List<MemberInfo>> membersByType = new Dictionary<System.Type, List<MemberInfo>>();
+
+		/// <summary>
+		/// Found once per type, since a document holds many records of each.
+		/// </summary>
 		private static List<MemberInfo> Members(System.Type type)
+		{
+			if (!membersByType.TryGetValue(type, out List<MemberInfo> members))
+			{
+				members = FindMembers(type);
+				membersByType.Add(type, members);
+			}
+			return members;
+		}
+
+		private static List<MemberInfo> FindMembers(System.Type type)
 		{
 			// Walks from the type to its bases; a member hidden or overridden by a derived class
 			// is taken once, as the derived class declares it.
