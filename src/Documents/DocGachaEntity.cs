@@ -191,8 +191,8 @@ namespace Gallerex.MonsterDash.Documents
 			DocGacha					docGacha = docGachaEntity.DocGacha;
 			int							result;
 
-			// The document and text comparisons below compute a result, but the value returned is
-			// always the Id comparison.
+			// The document is compared first; the texts are compared only when the documents are
+			// equal.
 			result = DocGacha.CompareTo(docGacha);
 			if (result == 0) {
 				LanguageCode				languageCode;
@@ -214,7 +214,7 @@ namespace Gallerex.MonsterDash.Documents
 					}
 				}
 			}
-			return Id.CompareTo(docGachaEntity.Id);
+			return result;
 		}
 
 		#endregion
