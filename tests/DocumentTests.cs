@@ -45,6 +45,15 @@ namespace Gallerex.MonsterDash.Tests
 					Assert.Equal(new[] { LanguageCode.en, LanguageCode.ja }, texts.Keys.Cast<LanguageCode>().OrderBy(code => code.ToString()).ToArray());
 				}
 			}
+
+			// A new bonus slot whose reward is not chosen yet lists no name.
+			DocMonsterDash.Instance = doc;
+			DocRewardEntity reward = doc.DocRewardEntityList.Last();
+			reward.DocRewardTextDictionary[LanguageCode.ja].RewardName = "coin";
+			DocMultiPlayWinBonusRewardEntity bonus = doc.DocMultiPlayWinBonusRewardEntityList.Last();
+			bonus.DocMultiPlayWinBonusReward.MultiPlayRewardList.Add(new DocMultiPlayWinBonusReward.MultiPlayReward { SlotId = 1, RewardId = reward.Id });
+			bonus.DocMultiPlayWinBonusReward.MultiPlayRewardList.Add(new DocMultiPlayWinBonusReward.MultiPlayReward { SlotId = 2, RewardId = -1 });
+			Assert.Equal("coin, ", bonus.MultiPlayRewardListString());
 		}
 
 		[Fact]

@@ -98,8 +98,8 @@ namespace Gallerex.MonsterDash.Documents
 
 		public string MultiPlayRewardListString() {
 			// Each reward's display name is looked up through its reward entity and joined with ",
-			// ".
-			return string.Join( ", ", DocMultiPlayWinBonusReward.MultiPlayRewardList.Select(x=>x.getRewardEntity().RewardName).ToArray() );
+			// "; a slot whose reward is missing gives an empty name.
+			return string.Join( ", ", DocMultiPlayWinBonusReward.MultiPlayRewardList.Select(x=>x.getRewardEntity()?.RewardName ?? string.Empty).ToArray() );
 		}
 
 		/// <summary>
