@@ -237,7 +237,7 @@ namespace Gallerex.MonsterDash.Documents
         /// <summary>
         /// Starts with no display flags set.
         /// </summary>
-        private int monsterDisplayTypeFlag = unchecked((int)0x00000000);
+        private int monsterDisplayTypeFlag = MONSTER_DISPLAY_TYPE_FLAG_NONE;
 
         [Serializable]
         public class AttributeMatch

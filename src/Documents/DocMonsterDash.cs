@@ -73,27 +73,27 @@ namespace Gallerex.MonsterDash.Documents
 				// Game balance, game design, race design, matching design and multi-match design
 				// each start with one entity at ID 0 marked BaseData, so each is exported from the
 				// start.
-				DocGameBalanceEntity docGameBalanceEntity = DocGameBalanceEntity.Create(0, docMonsterDash.LanguageCodeList);
+				DocGameBalanceEntity docGameBalanceEntity = DocGameBalanceEntity.Create(DocGameBalance.GAME_BALANCE_ID, docMonsterDash.LanguageCodeList);
 				docGameBalanceEntity.DataStatusCode = DataStatusCode.BaseData;
 				docMonsterDash.DocGameBalanceEntityList.Add(docGameBalanceEntity);
 			}
 			{
-				DocGameDesignEntity docGameDesignEntity = DocGameDesignEntity.Create(0, docMonsterDash.LanguageCodeList);
+				DocGameDesignEntity docGameDesignEntity = DocGameDesignEntity.Create(DocGameDesign.DEFAULT_GAME_DESIGN_ID, docMonsterDash.LanguageCodeList);
 				docGameDesignEntity.DataStatusCode = DataStatusCode.BaseData;
 				docMonsterDash.DocGameDesignEntityList.Add(docGameDesignEntity);
 			}
 			{
-				DocRaceDesignEntity docRaceDesignEntity = DocRaceDesignEntity.Create(0, docMonsterDash.LanguageCodeList);
+				DocRaceDesignEntity docRaceDesignEntity = DocRaceDesignEntity.Create(DocRaceDesign.RACE_DESIGN_ID, docMonsterDash.LanguageCodeList);
 				docRaceDesignEntity.DataStatusCode = DataStatusCode.BaseData;
 				docMonsterDash.DocRaceDesignEntityList.Add(docRaceDesignEntity);
 			}
 			{
-				DocMatchingDesignEntity docMatchingDesignEntity = DocMatchingDesignEntity.Create(0, docMonsterDash.LanguageCodeList);
+				DocMatchingDesignEntity docMatchingDesignEntity = DocMatchingDesignEntity.Create(DocMatchingDesign.MATCHING_DESIGN_ID, docMonsterDash.LanguageCodeList);
 				docMatchingDesignEntity.DataStatusCode = DataStatusCode.BaseData;
 				docMonsterDash.DocMatchingDesignEntityList.Add(docMatchingDesignEntity);
 			}
 			{
-				DocMultiMatchDesignEntity docMultiMatchDesignEntity = DocMultiMatchDesignEntity.Create(0, docMonsterDash.LanguageCodeList);
+				DocMultiMatchDesignEntity docMultiMatchDesignEntity = DocMultiMatchDesignEntity.Create(DocMultiMatchDesign.MULTI_MATCH_DESIGN_ID, docMonsterDash.LanguageCodeList);
 				docMultiMatchDesignEntity.DataStatusCode = DataStatusCode.BaseData;
 				docMonsterDash.DocMultiMatchDesignEntityList.Add(docMultiMatchDesignEntity);
 			}
@@ -302,7 +302,7 @@ namespace Gallerex.MonsterDash.Documents
                 if (docCourse.IsDebugCourse)
                 {
                     // デバッグコースIDならフラグON
-                    emptyIdBitArray.Set(docCourseEntity.Id - 10000, true);
+                    emptyIdBitArray.Set(docCourseEntity.Id - DocCourse.START_DEBUG_COURSE_ID, true);
                 }
             }
             for (int i = 0; i < emptyIdBitArray.Length; ++i)
@@ -310,7 +310,7 @@ namespace Gallerex.MonsterDash.Documents
                 if (!emptyIdBitArray.Get(i))
                 {
                     // フラグOFFなら使用可能なデバッグIDとしてリターン
-                    return (10000 + i);
+                    return (DocCourse.START_DEBUG_COURSE_ID + i);
                 }
             }
             // All 10,000 debug slots are in use.
@@ -1170,10 +1170,10 @@ namespace Gallerex.MonsterDash.Documents
 			}
 			else if (type == typeof(DataGachaMonsterGroup))
 			{
-				// Monster group 999 is never exported as a DataGachaMonsterGroup row.
+				// The others monster group is never exported as a DataGachaMonsterGroup row.
 				// UpdateDocGachaEntity leaves it out of the saved file the same way, and both
 				// checks must use the same value.
-				DocGachaEntityList.ForEach(docGachaEntity => { if (docGachaEntity.DataStatusCode == DataStatusCode.BaseData) { docGachaEntity.DocGachaMonsterGroupList.ForEach(docGachaMonsterGroup => { if (docGachaMonsterGroup.MonsterGroupId != 999) { retList.Add(docGachaMonsterGroup.DataGachaMonsterGroup); } }); } });
+				DocGachaEntityList.ForEach(docGachaEntity => { if (docGachaEntity.DataStatusCode == DataStatusCode.BaseData) { docGachaEntity.DocGachaMonsterGroupList.ForEach(docGachaMonsterGroup => { if (docGachaMonsterGroup.MonsterGroupId != DocGachaMonsterGroup.OTHERS_MONSTER_GROUP_ID) { retList.Add(docGachaMonsterGroup.DataGachaMonsterGroup); } }); } });
 			}
 			else if (type == typeof(DataGachaText))
 			{
@@ -2504,7 +2504,7 @@ namespace Gallerex.MonsterDash.Documents
 			{
 				docGachaList.Add(docGachaEntity.DocGacha);
 				// コモンモンスターグループIDはエディター上ではマスターデータに保存しないが追加しないように気を付ける
-				docGachaEntity.DocGachaMonsterGroupList.ForEach(docGachaMonsterGroup => { if (docGachaMonsterGroup.MonsterGroupId != 999) { docGachaMonsterGroupList.Add(docGachaMonsterGroup); } });
+				docGachaEntity.DocGachaMonsterGroupList.ForEach(docGachaMonsterGroup => { if (docGachaMonsterGroup.MonsterGroupId != DocGachaMonsterGroup.OTHERS_MONSTER_GROUP_ID) { docGachaMonsterGroupList.Add(docGachaMonsterGroup); } });
 			}
 			docMonsterDashData.DocGachaList = docGachaList;
 			docMonsterDashData.DocGachaMonsterGroupList = docGachaMonsterGroupList;
