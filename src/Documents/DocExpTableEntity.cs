@@ -65,7 +65,7 @@ namespace Gallerex.MonsterDash.Documents
 			get
 			{
 				// 主キーであるIDは編集できないので考慮しない
-                bool ret = (base.Modified || this.DocExpTable.Modified) ? true : false;
+                bool ret = base.Modified || this.DocExpTable.Modified;
 
                 foreach (DocExpTableLevel expTableLevel in DocExpTableLevelList)
                 {

@@ -151,19 +151,18 @@ namespace Gallerex.MonsterDash.Documents
                 // an empty list.
                 for (int level = 1; level <= MaxLevel; level++)
                 {
-                    int currentLevel = level;
                     // Fraction of the level range as a percentage from 0 to 100, so level 1 maps
                     // to the min-level values and MaxLevel to the max-level values. Example:
                     // MaxLevel 5, level 3 gives (3-1)*100/(5-1) = 50. When MaxLevel is 1 or less
                     // the division would be by zero or negative, so the single level takes the
                     // max-level values (100).
-                    float p = maxLevel > 1 ? (currentLevel - 1.0f) * 100.0f / (maxLevel - 1.0f) : 100.0f;
+                    float p = maxLevel > 1 ? (level - 1.0f) * 100.0f / (maxLevel - 1.0f) : 100.0f;
                     float speed = Interpolator.GetInterpolator(minLevelSpeed, maxLevelSpeed, p);
                     float stamina = Interpolator.GetInterpolator(minLevelStamina, maxLevelStamina, p);
 
                     DataMonsterLevel dataMonsterLevel = new DataMonsterLevel();
                     dataMonsterLevel.monster_id = MonsterId;
-                    dataMonsterLevel.level = currentLevel;
+                    dataMonsterLevel.level = level;
                     dataMonsterLevel.speed = speed;
                     dataMonsterLevel.stamina = stamina;
                     dataMonsterLevelList.Add(dataMonsterLevel);

@@ -204,8 +204,7 @@ namespace Gallerex.MonsterDash.Documents
             BitArray emptyIdBitArray = new BitArray(EmptyIdLimit);
             foreach (T t in list)
             {
-                DocBase docBase = t;
-				emptyIdBitArray.Set(docBase.Id, true);
+				emptyIdBitArray.Set(t.Id, true);
             }
             for (int i = 0; i < emptyIdBitArray.Length; ++i)
             {
@@ -226,7 +225,7 @@ namespace Gallerex.MonsterDash.Documents
             int lastId = -1;
             foreach (T t in list)
             {
-                DocBase docBase = t as DocBase;
+                DocBase docBase = t;
                 if (lastId < docBase.Id)
                 {
                     lastId = docBase.Id;

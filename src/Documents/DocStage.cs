@@ -182,8 +182,7 @@ namespace Gallerex.MonsterDash.Documents
         public int StageOrder
         {
             get { return stageOrder; }
-            // The doubled semicolon is an empty statement and does nothing.
-            set { stageOrder = value;; modified = true; }
+            set { stageOrder = value; modified = true; }
         }
 
         /// <summary>
