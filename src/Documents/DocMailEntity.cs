@@ -243,16 +243,16 @@ namespace Gallerex.MonsterDash.Documents
 
         /**
          * メールエンティティを作成します.
-         * @param monsterId	モンスターID
+         * @param mailId	メールID
          * @param languageCodeList		言語コード
          * @return メールエンティティ
          */
-        public static DocMailEntity Create(int monsterId , List<LanguageCode> languageCodeList)
+        public static DocMailEntity Create(int mailId , List<LanguageCode> languageCodeList)
         {
-            // The monsterId argument is used as the mail id for both the mail and its texts.
-            DocMail docMail = DocMail.Create(monsterId);
+            // The id is used for both the mail and its texts.
+            DocMail docMail = DocMail.Create(mailId);
 
-            Dictionary<LanguageCode, DocMailText> docMailTextDictionary = CreateMailTextDictionary(monsterId, languageCodeList);
+            Dictionary<LanguageCode, DocMailText> docMailTextDictionary = CreateMailTextDictionary(mailId, languageCodeList);
 
             DocMailEntity docMailEntity = new DocMailEntity() { DocMail = docMail, DataStatusCode = DataStatusCode.New , DocMailTextDictionary = docMailTextDictionary };
 

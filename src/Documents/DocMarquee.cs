@@ -97,8 +97,8 @@ namespace Gallerex.MonsterDash.Documents
                 // Throws if the code table for the current language has no entry for the location,
                 // which may include the default Invalid value.
                 MonsterDashCodeContainer monsterDashCodeContainer = MonsterDashCodeContainer.GetCodeContainer(ToolDataContainer.LanguageCode);
-                DocCode<DisplayLocationCode> monsterEvolutionCodeDoc = monsterDashCodeContainer.DisplayLocationCodeDictionary[DisplayLocationCode];
-                var name = monsterEvolutionCodeDoc.codeName;
+                DocCode<DisplayLocationCode> displayLocationCodeDoc = monsterDashCodeContainer.DisplayLocationCodeDictionary[DisplayLocationCode];
+                var name = displayLocationCodeDoc.codeName;
                 return name;
             }
         }

@@ -192,23 +192,23 @@ namespace Gallerex.MonsterDash.Documents
             }
         }
 
-        private static Dictionary<LanguageCode, DocMarqueeText> CreateMarqueeTextDictionary(Int32 MarqueeId)
+        private static Dictionary<LanguageCode, DocMarqueeText> CreateMarqueeTextDictionary(Int32 marqueeId)
         {
             List<LanguageCode> languageCodeList = new List<LanguageCode>()
             {
                 ToolDataContainer.LanguageCode
             };
 
-            return CreateMarqueeTextDictionary(MarqueeId, languageCodeList);
+            return CreateMarqueeTextDictionary(marqueeId, languageCodeList);
         }
 
-        private static Dictionary<LanguageCode, DocMarqueeText> CreateMarqueeTextDictionary(Int32 MarqueeId, List<LanguageCode> languageCodeList)
+        private static Dictionary<LanguageCode, DocMarqueeText> CreateMarqueeTextDictionary(Int32 marqueeId, List<LanguageCode> languageCodeList)
         {
             Dictionary<LanguageCode, DocMarqueeText> docMarqueeTextDictionary = new Dictionary<LanguageCode, DocMarqueeText>();
 
             foreach (LanguageCode languageCode in languageCodeList)
             {
-                DocMarqueeText docMarqueeText = DocMarqueeText.Create(MarqueeId, languageCode);
+                DocMarqueeText docMarqueeText = DocMarqueeText.Create(marqueeId, languageCode);
                 docMarqueeTextDictionary.Add(languageCode, docMarqueeText);
             }
 
@@ -219,10 +219,10 @@ namespace Gallerex.MonsterDash.Documents
         /// The id sets both the DocMarquee and every text, so they stay linked when the entity is
         /// saved.
         /// </summary>
-        public static DocMarqueeEntity Create(Int32 monsterId, List<LanguageCode> languageCodeList)
+        public static DocMarqueeEntity Create(Int32 marqueeId, List<LanguageCode> languageCodeList)
         {
-            DocMarquee docMarquee = DocMarquee.Create(monsterId);
-            Dictionary<LanguageCode, DocMarqueeText> docMarqueeTextDictionary = CreateMarqueeTextDictionary(monsterId, languageCodeList);
+            DocMarquee docMarquee = DocMarquee.Create(marqueeId);
+            Dictionary<LanguageCode, DocMarqueeText> docMarqueeTextDictionary = CreateMarqueeTextDictionary(marqueeId, languageCodeList);
 
             // DataStatusCode is listed after DocMarquee because its setter writes through to
             // DocMarquee.

@@ -111,14 +111,14 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocMarqueeText docMarqueeText = obj as DocMarqueeText;
 
-            int count = this.MarqueeId.CompareTo(docMarqueeText.MarqueeId);
+            int result = this.MarqueeId.CompareTo(docMarqueeText.MarqueeId);
 
-            if (count == 0)
+            if (result == 0)
             {
-                count = this.LanguageCode.CompareTo(docMarqueeText.LanguageCode);
+                result = this.LanguageCode.CompareTo(docMarqueeText.LanguageCode);
             }
 
-            return count;
+            return result;
         }
 
         public object Clone()

@@ -49,7 +49,7 @@ namespace Gallerex.MonsterDash.Documents
 		/// <summary>
 		/// 試合デザインパラメータ
 		/// </summary>
-		private MatchingDesignParam raceDesignParam = new MatchingDesignParam();
+		private MatchingDesignParam matchingDesignParam = new MatchingDesignParam();
 
 		/// <summary>
 		/// メモ
@@ -78,12 +78,12 @@ namespace Gallerex.MonsterDash.Documents
 				// The whole parameter object is stored as one JSON string, so renaming a property
 				// of MatchingDesignParam changes the stored keys.
 				var param = JsonConvert.SerializeObject(MatchingDesignParam);
-				var docReward = new DataMatchingDesign()
+				var dataMatchingDesign = new DataMatchingDesign()
 				{
 					matching_design_id = MatchingDesignId,
 					param = param,
 				};
-				return docReward;
+				return dataMatchingDesign;
 			}
 		}
 
@@ -103,9 +103,9 @@ namespace Gallerex.MonsterDash.Documents
 		/// </summary>
 		public MatchingDesignParam MatchingDesignParam
 		{
-			get { return raceDesignParam; }
+			get { return matchingDesignParam; }
 			// Only replacing the whole parameter object marks the document as modified.
-			set { raceDesignParam = value; modified = true; }
+			set { matchingDesignParam = value; modified = true; }
 		}
 
 		/// <summary>
@@ -147,9 +147,9 @@ namespace Gallerex.MonsterDash.Documents
 		public int CompareTo(object obj)
 		{
 			// obj must be a DocMatchingDesign; any other type gives null and the next line throws.
-			var raceDesignDoc = obj as DocMatchingDesign;
+			var other = obj as DocMatchingDesign;
 			// Ordering uses the id only.
-			return this.MatchingDesignId.CompareTo(raceDesignDoc.MatchingDesignId);
+			return this.MatchingDesignId.CompareTo(other.MatchingDesignId);
 		}
 
 		/// <summary>
@@ -202,16 +202,16 @@ namespace Gallerex.MonsterDash.Documents
 		/// ドキュメントインスタンスを作成する
 		/// </summary>
 		/// <returns>The create.</returns>
-		/// <param name="MatchingDesignId">Identifier.</param>
-		public static DocMatchingDesign Create(int MatchingDesignId)
+		/// <param name="matchingDesignId">Identifier.</param>
+		public static DocMatchingDesign Create(int matchingDesignId)
 		{
 			// A new design starts with default parameters and the New status.
-			var raceDesignParam = new MatchingDesignParam();
+			var matchingDesignParam = new MatchingDesignParam();
 			var docMatchingDesign = new DocMatchingDesign()
 			{
 				DataStatusCode = DataStatusCode.New,
-				MatchingDesignId = MatchingDesignId,
-                MatchingDesignParam = raceDesignParam,
+				MatchingDesignId = matchingDesignId,
+                MatchingDesignParam = matchingDesignParam,
 			};
 			return docMatchingDesign;
 		}

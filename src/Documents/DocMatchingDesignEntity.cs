@@ -127,9 +127,9 @@ namespace Gallerex.MonsterDash.Documents
 		/// </summary>
 		public static DocMatchingDesignEntity Copy( DocMatchingDesignEntity src, DocMatchingDesignEntity dst ) {
 			Dictionary<LanguageCode, DocMatchingDesignText> docMatchingDesignTextDictionary = new Dictionary<LanguageCode, DocMatchingDesignText>();
-			foreach ( var kbp in src.DocMatchingDesignTextDictionary ) {
-				LanguageCode languageCode = kbp.Key;
-				DocMatchingDesignText docMatchingDesignText = kbp.Value;
+			foreach ( var kvp in src.DocMatchingDesignTextDictionary ) {
+				LanguageCode languageCode = kvp.Key;
+				DocMatchingDesignText docMatchingDesignText = kvp.Value;
 				docMatchingDesignTextDictionary.Add( languageCode, docMatchingDesignText.Clone() as DocMatchingDesignText );
 			}
 			dst.DocMatchingDesign = src.DocMatchingDesign.Clone() as DocMatchingDesign;

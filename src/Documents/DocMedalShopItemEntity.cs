@@ -175,27 +175,23 @@ namespace Gallerex.MonsterDash.Documents
             }
         }
 
-        private static Dictionary<LanguageCode, DocMedalShopItemText> CreateMedalShopItemTextDictionary(Int32 actionSkillId)
+        private static Dictionary<LanguageCode, DocMedalShopItemText> CreateMedalShopItemTextDictionary(Int32 medalShopItemId)
         {
             List<LanguageCode> languageCodeList = new List<LanguageCode>()
             {
                 ToolDataContainer.LanguageCode
             };
 
-            return CreateMedalShopItemTextDictionary(actionSkillId, languageCodeList);
+            return CreateMedalShopItemTextDictionary(medalShopItemId, languageCodeList);
         }
 
-        /// <summary>
-        /// The parameter holds the medal shop item id, whatever its name says; each text receives
-        /// it.
-        /// </summary>
-        private static Dictionary<LanguageCode, DocMedalShopItemText> CreateMedalShopItemTextDictionary(Int32 actionSkillId, List<LanguageCode> languageCodeList)
+        private static Dictionary<LanguageCode, DocMedalShopItemText> CreateMedalShopItemTextDictionary(Int32 medalShopItemId, List<LanguageCode> languageCodeList)
         {
             Dictionary<LanguageCode, DocMedalShopItemText> docMedalShopItemTextDictionary = new Dictionary<LanguageCode, DocMedalShopItemText>();
 
             foreach (LanguageCode languageCode in languageCodeList)
             {
-                DocMedalShopItemText docMedalShopItemText = DocMedalShopItemText.Create(actionSkillId, languageCode);
+                DocMedalShopItemText docMedalShopItemText = DocMedalShopItemText.Create(medalShopItemId, languageCode);
                 docMedalShopItemTextDictionary.Add(languageCode, docMedalShopItemText);
             }
 

@@ -95,14 +95,14 @@ namespace Gallerex.MonsterDash.Documents
         {
             DocMedalShopItemText docMedalShopItemText = obj as DocMedalShopItemText;
 
-            int count = this.MedalShopItemId.CompareTo(docMedalShopItemText.MedalShopItemId);
+            int result = this.MedalShopItemId.CompareTo(docMedalShopItemText.MedalShopItemId);
 
-            if (count == 0)
+            if (result == 0)
             {
-                count = this.LanguageCode.CompareTo(docMedalShopItemText.LanguageCode);
+                result = this.LanguageCode.CompareTo(docMedalShopItemText.LanguageCode);
             }
 
-            return count;
+            return result;
         }
 
         public object Clone()

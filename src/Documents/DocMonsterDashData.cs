@@ -21,7 +21,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             // Every table list starts empty rather than null, because Modified and ResetModified
             // walk each list.
-            DocMonsterDashData docMonsterDash = new DocMonsterDashData
+            DocMonsterDashData docMonsterDashData = new DocMonsterDashData
             {
 				DocActionSkillList = new List<DocActionSkill>(),
                 DocAiTableList = new List<DocAiTable>(),
@@ -70,7 +70,7 @@ namespace Gallerex.MonsterDash.Documents
                 DocSeasonList = new List<DocSeason>()
             };
 
-			return docMonsterDash;
+			return docMonsterDashData;
 		}
 
         /// <summary>

@@ -57,12 +57,12 @@ namespace Gallerex.MonsterDash.Documents {
 		}
 		public int MultiMatchDesignId {
 			get {
-				return matchingDesignId;
+				return multiMatchDesignId;
 			}
 			// Every setter marks the document modified, even when the new value equals the old
 			// one.
 			set {
-				matchingDesignId = value;
+				multiMatchDesignId = value;
 				modified = true;
 			}
 		}
@@ -115,7 +115,7 @@ namespace Gallerex.MonsterDash.Documents {
 		/// <summary>
 		/// Starts at -1 so an unassigned design is not valid.
 		/// </summary>
-		private int matchingDesignId = -1;
+		private int multiMatchDesignId = -1;
 		/// <summary>
 		/// Never null by default, so serializing a design that was never given parameters still
 		/// yields JSON.

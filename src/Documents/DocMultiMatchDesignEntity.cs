@@ -126,9 +126,9 @@ namespace Gallerex.MonsterDash.Documents
 		/// </summary>
 		public static DocMultiMatchDesignEntity Copy( DocMultiMatchDesignEntity src, DocMultiMatchDesignEntity dst ) {
 			Dictionary<LanguageCode, DocMultiMatchDesignText> docMultiMatchDesignTextDictionary = new Dictionary<LanguageCode, DocMultiMatchDesignText>();
-			foreach ( var kbp in src.DocMultiMatchDesignTextDictionary ) {
-				LanguageCode languageCode = kbp.Key;
-				DocMultiMatchDesignText docMultiMatchDesignText = kbp.Value;
+			foreach ( var kvp in src.DocMultiMatchDesignTextDictionary ) {
+				LanguageCode languageCode = kvp.Key;
+				DocMultiMatchDesignText docMultiMatchDesignText = kvp.Value;
 				docMultiMatchDesignTextDictionary.Add( languageCode, docMultiMatchDesignText.Clone() as DocMultiMatchDesignText );
 			}
 			dst.DocMultiMatchDesign = src.DocMultiMatchDesign.Clone() as DocMultiMatchDesign;

@@ -105,8 +105,8 @@ namespace Gallerex.MonsterDash.Documents
 		/// <summary>
 		/// The language list is not used, since this entity has no texts.
 		/// </summary>
-		public static DocMultiPlayWinBonusRewardEntity Create( int monsterId, List<LanguageCode> languageCodeList ) {
-			var docMultiPlayWinBonusReward = DocMultiPlayWinBonusReward.Create( monsterId );
+		public static DocMultiPlayWinBonusRewardEntity Create( int bonusId, List<LanguageCode> languageCodeList ) {
+			var docMultiPlayWinBonusReward = DocMultiPlayWinBonusReward.Create( bonusId );
 			var docMultiPlayWinBonusRewardEntity =
 				new DocMultiPlayWinBonusRewardEntity() {
 					DocMultiPlayWinBonusReward = docMultiPlayWinBonusReward,
@@ -119,7 +119,6 @@ namespace Gallerex.MonsterDash.Documents
 																Dictionary<LanguageCode, DocMonsterDashText> docMonsterDashTextDictionary ) {
 			List<DocMultiPlayWinBonusRewardEntity> docMultiPlayWinBonusRewardEntityList = new List<DocMultiPlayWinBonusRewardEntity>();
 			foreach ( DocMultiPlayWinBonusReward docMultiPlayWinBonusReward in docMultiPlayWinBonusRewardList ) {
-				int bonusId = docMultiPlayWinBonusReward.BonusId;
 				// Status is not set, so the reward keeps whatever status it was loaded with; the
 				// text dictionary is not used.
 				var docMultiPlayWinBonusRewardEntity = new DocMultiPlayWinBonusRewardEntity() {

@@ -154,11 +154,11 @@ namespace Gallerex.MonsterDash.Documents {
 		private static Dictionary<LanguageCode, DocPassiveSkillText> CreatePassiveSkillTextDictionary( int passiveSkillId ) {
 			return DocPassiveSkillEntity.CreatePassiveSkillTextDictionary( passiveSkillId, new List<LanguageCode> { ToolDataContainer.LanguageCode } );
 		}
-		private static Dictionary<LanguageCode, DocPassiveSkillText> CreatePassiveSkillTextDictionary( int monsterId, List<LanguageCode> languageCodeList ) {
+		private static Dictionary<LanguageCode, DocPassiveSkillText> CreatePassiveSkillTextDictionary( int passiveSkillId, List<LanguageCode> languageCodeList ) {
 			Dictionary<LanguageCode, DocPassiveSkillText> docPassiveSkillTextDictionary = new Dictionary<LanguageCode, DocPassiveSkillText>();
 			foreach ( LanguageCode languageCode in languageCodeList ) {
-				DocPassiveSkillText documentMonsterText = DocPassiveSkillText.Create( monsterId, languageCode );
-				docPassiveSkillTextDictionary.Add( languageCode, documentMonsterText );
+				DocPassiveSkillText docPassiveSkillText = DocPassiveSkillText.Create( passiveSkillId, languageCode );
+				docPassiveSkillTextDictionary.Add( languageCode, docPassiveSkillText );
 			}
 
 			return docPassiveSkillTextDictionary;
@@ -167,13 +167,13 @@ namespace Gallerex.MonsterDash.Documents {
 		/// <summary>
 		/// The parameter is used as the passive skill id for both the record and its texts.
 		/// </summary>
-		public static DocPassiveSkillEntity Create( int monsterId, List<LanguageCode> languageCodeList ) {
-			DocPassiveSkill docPassiveSkill = DocPassiveSkill.Create( monsterId );
-			Dictionary<LanguageCode, DocPassiveSkillText> docMonsterTextDictionary = DocPassiveSkillEntity.CreatePassiveSkillTextDictionary( monsterId, languageCodeList );
+		public static DocPassiveSkillEntity Create( int passiveSkillId, List<LanguageCode> languageCodeList ) {
+			DocPassiveSkill docPassiveSkill = DocPassiveSkill.Create( passiveSkillId );
+			Dictionary<LanguageCode, DocPassiveSkillText> docPassiveSkillTextDictionary = DocPassiveSkillEntity.CreatePassiveSkillTextDictionary( passiveSkillId, languageCodeList );
 			DocPassiveSkillEntity documentEntity = new DocPassiveSkillEntity {
 				DocPassiveSkill = docPassiveSkill,
 				DataStatusCode = DataStatusCode.New,
-				DocPassiveSkillTextDictionary = docMonsterTextDictionary
+				DocPassiveSkillTextDictionary = docPassiveSkillTextDictionary
 			};
 			return documentEntity;
 		}
@@ -186,21 +186,21 @@ namespace Gallerex.MonsterDash.Documents {
 			List<DocPassiveSkillEntity> passiveSkillEntityList = new List<DocPassiveSkillEntity>();
 
 			foreach ( DocPassiveSkill docPassiveSkill in docPassiveSkillList ) {
-				Dictionary<LanguageCode, DocPassiveSkillText> passiveSkillTextPropertyInfoDictionary = new Dictionary<LanguageCode, DocPassiveSkillText>();
+				Dictionary<LanguageCode, DocPassiveSkillText> docPassiveSkillTextDictionary = new Dictionary<LanguageCode, DocPassiveSkillText>();
 				int passiveSkillId = docPassiveSkill.PassiveSkillId;
 				foreach ( var pair in docMonsterDashTextDictionary ) {
 					DocMonsterDashText docMonsterDashText = pair.Value;
-					foreach (DocPassiveSkillText docMonsterSkillText in docMonsterDashText.DocPassiveSkillTextList) {
-						if (docMonsterSkillText.PassiveSkillId == passiveSkillId) {
+					foreach (DocPassiveSkillText docPassiveSkillText in docMonsterDashText.DocPassiveSkillTextList) {
+						if (docPassiveSkillText.PassiveSkillId == passiveSkillId) {
 							// Throws if the same skill id and language appear twice in the loaded
 							// texts.
-							passiveSkillTextPropertyInfoDictionary.Add(docMonsterSkillText.LanguageCode, docMonsterSkillText);
+							docPassiveSkillTextDictionary.Add(docPassiveSkillText.LanguageCode, docPassiveSkillText);
 						}
 					}
 				}
 				DocPassiveSkillEntity passiveSkillEntity = new DocPassiveSkillEntity {
 					DocPassiveSkill = docPassiveSkill,
-					DocPassiveSkillTextDictionary = passiveSkillTextPropertyInfoDictionary
+					DocPassiveSkillTextDictionary = docPassiveSkillTextDictionary
 				};
 				passiveSkillEntityList.Add( passiveSkillEntity );
 			}

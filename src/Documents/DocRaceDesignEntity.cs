@@ -75,7 +75,7 @@ namespace Gallerex.MonsterDash.Documents
 			get
 			{
 				// 主キーであるIDは編集できないので考慮しない
-                bool ret = (base.Modified || this.DocRaceDesign.Modified) ? true : false;
+                bool ret = base.Modified || this.DocRaceDesign.Modified;
 
 
                 foreach (KeyValuePair<LanguageCode, DocRaceDesignText> keyValuePair in DocRaceDesignTextDictionary)
@@ -190,21 +190,21 @@ namespace Gallerex.MonsterDash.Documents
 		/// <summary>
 		/// Makes a dictionary holding a single text for the tool's current language.
 		/// </summary>
-		private static Dictionary<LanguageCode, DocRaceDesignText> CreateRaceDesignTextDictionary(int actionSkillId)
+		private static Dictionary<LanguageCode, DocRaceDesignText> CreateRaceDesignTextDictionary(int raceDesignId)
 		{
-            return CreateRaceDesignTextDictionary(actionSkillId, new List<LanguageCode> { ToolDataContainer.LanguageCode });
+            return CreateRaceDesignTextDictionary(raceDesignId, new List<LanguageCode> { ToolDataContainer.LanguageCode });
 		}
 
         /// <summary>
         /// A language that appears twice in the list makes Dictionary.Add throw.
         /// </summary>
-        private static Dictionary<LanguageCode, DocRaceDesignText> CreateRaceDesignTextDictionary(int actionSkillId, List<LanguageCode> languageCodeList)
+        private static Dictionary<LanguageCode, DocRaceDesignText> CreateRaceDesignTextDictionary(int raceDesignId, List<LanguageCode> languageCodeList)
 		{
             Dictionary<LanguageCode, DocRaceDesignText> raceDesignTextDictionary = new Dictionary<LanguageCode, DocRaceDesignText>();
 
             foreach (LanguageCode languageCode in languageCodeList)
 			{
-                DocRaceDesignText raceDesignText = DocRaceDesignText.Create(actionSkillId, languageCode);
+                DocRaceDesignText raceDesignText = DocRaceDesignText.Create(raceDesignId, languageCode);
                 raceDesignTextDictionary.Add(languageCode, raceDesignText);
 			}
 

@@ -196,12 +196,12 @@ namespace Gallerex.MonsterDash.Documents
             return CreateRaceTextDictionary(raceId, languageCodeList);
         }
         // ----------------------------------------------------------------------------------
-        private static Dictionary<LanguageCode, DocRaceText>       CreateRaceTextDictionary(int monsterId, List<LanguageCode> languageCodeList)
+        private static Dictionary<LanguageCode, DocRaceText>       CreateRaceTextDictionary(int raceId, List<LanguageCode> languageCodeList)
         {
             Dictionary<LanguageCode, DocRaceText> docRaceTextDictionary = new Dictionary<LanguageCode, DocRaceText>();
             foreach (LanguageCode _languageCode in languageCodeList)
             {
-                DocRaceText _docRaceText = DocRaceText.Create(monsterId, _languageCode);
+                DocRaceText _docRaceText = DocRaceText.Create(raceId, _languageCode);
                 docRaceTextDictionary.Add(_languageCode, _docRaceText);
             }
             return docRaceTextDictionary;

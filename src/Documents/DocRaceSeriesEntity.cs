@@ -72,7 +72,7 @@ namespace Gallerex.MonsterDash.Documents
 			get
 			{
 				// 主キーであるIDは編集できないので考慮しない
-                bool ret = (base.Modified || this.DocRaceSeries.Modified) ? true : false;
+                bool ret = base.Modified || this.DocRaceSeries.Modified;
 
                 foreach (KeyValuePair<LanguageCode, DocRaceSeriesText> keyValuePair in DocRaceSeriesTextDictionary)
                 {
@@ -221,13 +221,13 @@ namespace Gallerex.MonsterDash.Documents
         /// <summary>
         /// A language that appears twice in the list makes Dictionary.Add throw.
         /// </summary>
-        private static Dictionary<LanguageCode, DocRaceSeriesText> CreateRaceSeriesTextDictionary(int monsterId, List<LanguageCode> languageCodeList)
+        private static Dictionary<LanguageCode, DocRaceSeriesText> CreateRaceSeriesTextDictionary(int raceSeriesId, List<LanguageCode> languageCodeList)
 		{
             Dictionary<LanguageCode, DocRaceSeriesText> raceSeriesTextDictionary = new Dictionary<LanguageCode, DocRaceSeriesText>();
 
             foreach (LanguageCode languageCode in languageCodeList)
 			{
-                DocRaceSeriesText raceSeriesText = DocRaceSeriesText.Create(monsterId, languageCode);
+                DocRaceSeriesText raceSeriesText = DocRaceSeriesText.Create(raceSeriesId, languageCode);
                 raceSeriesTextDictionary.Add(languageCode, raceSeriesText);
 			}
 

@@ -60,15 +60,15 @@ namespace Gallerex.MonsterDash.Documents {
 
         public int RewardId {
             get {
-                return actionSkillId;
+                return rewardId;
             }
             set {
-                actionSkillId = value;
+                rewardId = value;
                 modified = true;
             }
         }
 
-        private int actionSkillId = -1;
+        private int rewardId = -1;
 
         public RewardTypeCode RewardTypeCode {
             get {

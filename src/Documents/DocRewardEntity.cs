@@ -72,9 +72,9 @@ namespace Gallerex.MonsterDash.Documents {
                     return true;
                 }
 
-                foreach (var docEnemyHp in this.DocRewardTextDictionary) {
-                    var dataEnemyHpText = docEnemyHp.Value;
-                    if (dataEnemyHpText.Modified == true) {
+                foreach (var pair in this.DocRewardTextDictionary) {
+                    var docRewardText = pair.Value;
+                    if (docRewardText.Modified == true) {
                         return true;
                     }
                 }
@@ -110,8 +110,8 @@ namespace Gallerex.MonsterDash.Documents {
         public override void ResetModified() {
             this.modified = false;
             this.DocReward.ResetModified();
-            foreach (var dataEnemyHp in DocRewardTextDictionary) {
-                dataEnemyHp.Value.ResetModified();
+            foreach (var pair in DocRewardTextDictionary) {
+                pair.Value.ResetModified();
             }
         }
 
@@ -134,16 +134,16 @@ namespace Gallerex.MonsterDash.Documents {
         /// Deep copy: the reward and every text are cloned, so dst shares no objects with src.
         /// </summary>
         public static DocRewardEntity Copy(DocRewardEntity src, DocRewardEntity dst) {
-            Dictionary<LanguageCode, DocRewardText> docRaceLabelTextDictionary = new Dictionary<LanguageCode, DocRewardText>();
+            Dictionary<LanguageCode, DocRewardText> docRewardTextDictionary = new Dictionary<LanguageCode, DocRewardText>();
             foreach (var pair in src.DocRewardTextDictionary) {
-                LanguageCode clone_key = pair.Key;
-                DocRewardText clone_value = pair.Value;
+                LanguageCode languageCode = pair.Key;
+                DocRewardText docRewardText = pair.Value;
 
-                docRaceLabelTextDictionary.Add(clone_key, (clone_value.Clone() as DocRewardText));
+                docRewardTextDictionary.Add(languageCode, (docRewardText.Clone() as DocRewardText));
             }
 
             dst.DocReward = src.DocReward.Clone() as DocReward;
-            dst.DocRewardTextDictionary = docRaceLabelTextDictionary;
+            dst.DocRewardTextDictionary = docRewardTextDictionary;
 
             return dst;
         }
@@ -159,15 +159,15 @@ namespace Gallerex.MonsterDash.Documents {
             }
         }
 
-        private static Dictionary<LanguageCode, DocRewardText> CreateRewardTextDictionary(int rewardSkillId) {
-            return CreateRewardTextDictionary(rewardSkillId, new List<LanguageCode>() { ToolDataContainer.LanguageCode });
+        private static Dictionary<LanguageCode, DocRewardText> CreateRewardTextDictionary(int rewardId) {
+            return CreateRewardTextDictionary(rewardId, new List<LanguageCode>() { ToolDataContainer.LanguageCode });
         }
 
-        private static Dictionary<LanguageCode, DocRewardText> CreateRewardTextDictionary(int rewardSkillId, List<LanguageCode> languageCodeList) {
+        private static Dictionary<LanguageCode, DocRewardText> CreateRewardTextDictionary(int rewardId, List<LanguageCode> languageCodeList) {
             Dictionary<LanguageCode, DocRewardText> docRewardTextDictionary = new Dictionary<LanguageCode, DocRewardText>();
 
             foreach (var languageCode in languageCodeList) {
-                DocRewardText docRewardText = DocRewardText.Create(rewardSkillId, languageCode);
+                DocRewardText docRewardText = DocRewardText.Create(rewardId, languageCode);
                 docRewardTextDictionary.Add(languageCode, docRewardText);
             }
 
@@ -178,9 +178,9 @@ namespace Gallerex.MonsterDash.Documents {
         /// Makes one text for each listed language, all with the same id. A duplicated language
         /// throws ArgumentException.
         /// </summary>
-        public static DocRewardEntity Create(int monsterId, List<LanguageCode> languageCodeList) {
-            DocReward docReward = DocReward.Create(monsterId);
-            Dictionary<LanguageCode, DocRewardText> docRewardTextDictionary = CreateRewardTextDictionary(monsterId, languageCodeList);
+        public static DocRewardEntity Create(int rewardId, List<LanguageCode> languageCodeList) {
+            DocReward docReward = DocReward.Create(rewardId);
+            Dictionary<LanguageCode, DocRewardText> docRewardTextDictionary = CreateRewardTextDictionary(rewardId, languageCodeList);
 
             DocRewardEntity docRewardEntity = new DocRewardEntity();
             docRewardEntity.DocReward = docReward;
@@ -211,11 +211,11 @@ namespace Gallerex.MonsterDash.Documents {
                     }
                 }
 
-                DocRewardEntity docEnemyHpEntity = new DocRewardEntity();
-                docEnemyHpEntity.DocReward = docReward;
-                docEnemyHpEntity.DocRewardTextDictionary = docRewardTextDictionary;
+                DocRewardEntity docRewardEntity = new DocRewardEntity();
+                docRewardEntity.DocReward = docReward;
+                docRewardEntity.DocRewardTextDictionary = docRewardTextDictionary;
 
-                docRewardEntityList.Add(docEnemyHpEntity);
+                docRewardEntityList.Add(docRewardEntity);
             }
 
             return docRewardEntityList;

@@ -183,13 +183,13 @@ namespace Gallerex.MonsterDash.Documents {
 		/// <summary>
 		/// The parameter becomes the RivalId. The record is flagged for insertion.
 		/// </summary>
-		public static DocRival Create(int raceId) {
-			DocRival newDocRace = new DocRival();
+		public static DocRival Create(int rivalId) {
+			DocRival newDocRival = new DocRival();
 
-			newDocRace.DataStatusCode = DataStatusCode.New;
-			newDocRace.RivalId = raceId;
+			newDocRival.DataStatusCode = DataStatusCode.New;
+			newDocRival.RivalId = rivalId;
 
-			return newDocRace;
+			return newDocRival;
 		}
 	}
 }

@@ -184,27 +184,27 @@ namespace Gallerex.MonsterDash.Documents {
 			return rivalMonsterList;
 		}
 
-		private static Dictionary<LanguageCode, DocRivalText> CreateRivalTextDictionary(int raceId) {
-			return DocRivalEntity.CreateRivalTextDictionary( raceId, new List<LanguageCode> { ToolDataContainer.LanguageCode } );
+		private static Dictionary<LanguageCode, DocRivalText> CreateRivalTextDictionary(int rivalId) {
+			return DocRivalEntity.CreateRivalTextDictionary( rivalId, new List<LanguageCode> { ToolDataContainer.LanguageCode } );
 		}
-		private static Dictionary<LanguageCode, DocRivalText> CreateRivalTextDictionary( int monsterId, List<LanguageCode> languageCodeList ) {
-			Dictionary<LanguageCode, DocRivalText> docRaceTextDictionary = new Dictionary<LanguageCode, DocRivalText>();
+		private static Dictionary<LanguageCode, DocRivalText> CreateRivalTextDictionary( int rivalId, List<LanguageCode> languageCodeList ) {
+			Dictionary<LanguageCode, DocRivalText> docRivalTextDictionary = new Dictionary<LanguageCode, DocRivalText>();
 			foreach ( LanguageCode languageCode in languageCodeList ) {
-				DocRivalText documentMonsterText = DocRivalText.Create( monsterId, languageCode );
-				docRaceTextDictionary.Add( languageCode, documentMonsterText );
+				DocRivalText docRivalText = DocRivalText.Create( rivalId, languageCode );
+				docRivalTextDictionary.Add( languageCode, docRivalText );
 			}
 
-			return docRaceTextDictionary;
+			return docRivalTextDictionary;
 		}
 
 		public static DocRivalEntity Create( int rivalId, List<LanguageCode> languageCodeList ) {
 			DocRival docRival = DocRival.Create( rivalId );
 			List<DocRivalMonster> docRivalMonsterList = DocRivalEntity.CreateRivalMonsterList(rivalId);
-			Dictionary<LanguageCode, DocRivalText> docMonsterTextDictionary = DocRivalEntity.CreateRivalTextDictionary( rivalId, languageCodeList );
+			Dictionary<LanguageCode, DocRivalText> docRivalTextDictionary = DocRivalEntity.CreateRivalTextDictionary( rivalId, languageCodeList );
 			DocRivalEntity documentEntity = new DocRivalEntity {
 				DocRival = docRival,
 				DataStatusCode = DataStatusCode.New,
-				DocRivalTextDictionary = docMonsterTextDictionary,
+				DocRivalTextDictionary = docRivalTextDictionary,
 				DocRivalMonsterList = docRivalMonsterList
 			};
 			return documentEntity;
@@ -218,14 +218,14 @@ namespace Gallerex.MonsterDash.Documents {
 
 			foreach ( DocRival docRival in docRivalList ) {
 				int rivalId = docRival.RivalId;
-				Dictionary<LanguageCode, DocRivalText> rivalTextPropertyInfoDictionary = new Dictionary<LanguageCode, DocRivalText>();
+				Dictionary<LanguageCode, DocRivalText> docRivalTextDictionary = new Dictionary<LanguageCode, DocRivalText>();
 				foreach ( var pair in docMonsterDashTextDictionary ) {
 					DocMonsterDashText docMonsterDashText = pair.Value;
 					foreach (DocRivalText docRivalText in docMonsterDashText.DocRivalTextList) {
 						if (docRivalText.RivalId == rivalId) {
 							// Dictionary.Add throws if two text rows have the same rival id and
 							// language.
-							rivalTextPropertyInfoDictionary.Add(docRivalText.LanguageCode, docRivalText);
+							docRivalTextDictionary.Add(docRivalText.LanguageCode, docRivalText);
 						}
 					}
 				}
@@ -242,7 +242,7 @@ namespace Gallerex.MonsterDash.Documents {
 				rivalMonsterList.Sort((docRivalMonsterA, docRivalMonsterB) => { return docRivalMonsterA.TeamMemberCode.CompareTo(docRivalMonsterB.TeamMemberCode); });
 				DocRivalEntity rivalEntity = new DocRivalEntity {
 					DocRival = docRival,
-					DocRivalTextDictionary = rivalTextPropertyInfoDictionary,
+					DocRivalTextDictionary = docRivalTextDictionary,
 					DocRivalMonsterList = rivalMonsterList
 				};
 				rivalEntityList.Add( rivalEntity );

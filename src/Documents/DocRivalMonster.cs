@@ -234,13 +234,13 @@ namespace Gallerex.MonsterDash.Documents {
         /// taken in the rival.
         /// </summary>
         public static DocRivalMonster Create(int rivalId, TeamMemberCode teamMemberCode) {
-            DocRivalMonster newDocRaceData = new DocRivalMonster();
+            DocRivalMonster newDocRivalMonster = new DocRivalMonster();
 
-            newDocRaceData.DataStatusCode = DataStatusCode.New;
-            newDocRaceData.RivalId = rivalId;
-            newDocRaceData.TeamMemberCode = teamMemberCode;
+            newDocRivalMonster.DataStatusCode = DataStatusCode.New;
+            newDocRivalMonster.RivalId = rivalId;
+            newDocRivalMonster.TeamMemberCode = teamMemberCode;
 
-            return newDocRaceData;
+            return newDocRivalMonster;
         }
 
     }

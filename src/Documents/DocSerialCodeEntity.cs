@@ -220,14 +220,13 @@ namespace Gallerex.MonsterDash.Documents
         }
 
         /// <summary>
-        /// Despite the parameter name, the value given here is used as the serial code Id for both
-        /// the code and its texts.
+        /// The id is used for both the code and its texts.
         /// </summary>
-        public static DocSerialCodeEntity Create(int monsterId, List<LanguageCode> languageCodeList)
+        public static DocSerialCodeEntity Create(int serialCodeId, List<LanguageCode> languageCodeList)
         {
-            DocSerialCode docSerialCode = DocSerialCode.Create(monsterId);
+            DocSerialCode docSerialCode = DocSerialCode.Create(serialCodeId);
             Dictionary<LanguageCode, DocSerialCodeText> docSerialCodeTextDictionary
-                = CreateSerialCodeTextDictionary(monsterId, languageCodeList);
+                = CreateSerialCodeTextDictionary(serialCodeId, languageCodeList);
 
             DocSerialCodeEntity docSerialCodeEntity = new DocSerialCodeEntity
             {

@@ -24,11 +24,11 @@ namespace Gallerex.MonsterDash.Documents
         {
             // INVALIDのインスタンス生成
             DocStage docStage = DocStage.INVALID;
-            Dictionary<LanguageCode, DocStageText> docMonsterTextDictionary = DocStageEntity.CreateStageTextDictionary(-1);
+            Dictionary<LanguageCode, DocStageText> docStageTextDictionary = DocStageEntity.CreateStageTextDictionary(-1);
             DocStageEntity inValid = new DocStageEntity
             {
                 DocStage = docStage,
-                DocStageTextDictionary = docMonsterTextDictionary,
+                DocStageTextDictionary = docStageTextDictionary,
             };
             INVALID = inValid;
         }
@@ -131,11 +131,11 @@ namespace Gallerex.MonsterDash.Documents
             // replaced rather than rejected.
             DocStageText docStageText = this.DocStageTextDictionary[srcLanguageCode];
             // The new text is a clone, so editing it leaves the source language's text unchanged.
-            DocStageText newDocMonsterText = docStageText.Clone() as DocStageText;
-            newDocMonsterText.LanguageCode = languageCode;
-            this.DocStageTextDictionary[languageCode] = newDocMonsterText;
+            DocStageText newDocStageText = docStageText.Clone() as DocStageText;
+            newDocStageText.LanguageCode = languageCode;
+            this.DocStageTextDictionary[languageCode] = newDocStageText;
 
-            return newDocMonsterText;
+            return newDocStageText;
         }
 
         /// <summary>
@@ -262,21 +262,21 @@ namespace Gallerex.MonsterDash.Documents
         /// <summary>
         /// ステージテキスト新規作成
         /// </summary>
-        /// <param name="monsterId"></param>
+        /// <param name="stageId"></param>
         /// <param name="languageCodeList"></param>
         /// <returns></returns>
-        private static Dictionary<LanguageCode, DocStageText> CreateStageTextDictionary(int monsterId, List<LanguageCode> languageCodeList)
+        private static Dictionary<LanguageCode, DocStageText> CreateStageTextDictionary(int stageId, List<LanguageCode> languageCodeList)
         {
-            Dictionary<LanguageCode, DocStageText> docMonsterTextDictionary = new Dictionary<LanguageCode, DocStageText>();
+            Dictionary<LanguageCode, DocStageText> docStageTextDictionary = new Dictionary<LanguageCode, DocStageText>();
             foreach (var languageCode in languageCodeList)
             {
                 // The id passed in becomes the StageId of each new text.
-                DocStageText docMonsterText = DocStageText.Create(monsterId, languageCode);
+                DocStageText docStageText = DocStageText.Create(stageId, languageCode);
                 // A repeated language in the list throws ArgumentException from Dictionary.Add.
-                docMonsterTextDictionary.Add(languageCode, docMonsterText);
+                docStageTextDictionary.Add(languageCode, docStageText);
             }
 
-            return docMonsterTextDictionary;
+            return docStageTextDictionary;
         }
 
         /// <summary>

@@ -126,11 +126,11 @@ namespace Gallerex.MonsterDash.Documents
         {
             // The source language must exist. The target is overwritten with a clone.
             DocUserSegmentText docUserSegmentText = this.DocUserSegmentTextDictionary[srcLanguageCode];
-            DocUserSegmentText newDocMonsterText = docUserSegmentText.Clone() as DocUserSegmentText;
-            newDocMonsterText.LanguageCode = languageCode;
-            this.DocUserSegmentTextDictionary[languageCode] = newDocMonsterText;
+            DocUserSegmentText newDocUserSegmentText = docUserSegmentText.Clone() as DocUserSegmentText;
+            newDocUserSegmentText.LanguageCode = languageCode;
+            this.DocUserSegmentTextDictionary[languageCode] = newDocUserSegmentText;
 
-            return newDocMonsterText;
+            return newDocUserSegmentText;
         }
 
         /// <summary>
@@ -196,8 +196,8 @@ namespace Gallerex.MonsterDash.Documents
             foreach (var pair in src.DocUserSegmentTextDictionary)
             {
                 LanguageCode languageCode = pair.Key;
-                DocUserSegmentText docEvolutionText = pair.Value;
-                docUserSegmentTextDictionary.Add(languageCode, docEvolutionText.Clone() as DocUserSegmentText);
+                DocUserSegmentText docUserSegmentText = pair.Value;
+                docUserSegmentTextDictionary.Add(languageCode, docUserSegmentText.Clone() as DocUserSegmentText);
             }
 
             // Replaces whatever the destination held.
@@ -251,14 +251,14 @@ namespace Gallerex.MonsterDash.Documents
         /// <summary>
         /// ドキュメントインスタンス新規作成
         /// </summary>
-        /// <param name="monsterId"></param>
+        /// <param name="userSegmentId"></param>
         /// <param name="languageCodeList"></param>
         /// <returns></returns>
-        public static DocUserSegmentEntity Create(int monsterId, List<LanguageCode> languageCodeList)
+        public static DocUserSegmentEntity Create(int userSegmentId, List<LanguageCode> languageCodeList)
         {
             // DBデータ新規作成
-            DocUserSegment docUserSegment = DocUserSegment.Create(monsterId);
-            Dictionary<LanguageCode, DocUserSegmentText> docUserSegmentTextDictionary = DocUserSegmentEntity.CreateUserSegmentTextDictionary(monsterId, languageCodeList);
+            DocUserSegment docUserSegment = DocUserSegment.Create(userSegmentId);
+            Dictionary<LanguageCode, DocUserSegmentText> docUserSegmentTextDictionary = DocUserSegmentEntity.CreateUserSegmentTextDictionary(userSegmentId, languageCodeList);
 
             // ドキュメント新規作成
             DocUserSegmentEntity docUserSegmentEntity = new DocUserSegmentEntity

@@ -60,12 +60,12 @@ namespace Gallerex.MonsterDash.Documents
 
         #endregion 報酬抽選ボックスパーツ定義
 
-        private int rewardId = -1;                      // 報酬ID
+        private int rewardBoxId = -1;                      // 報酬ID
         /// <summary>
         /// Starts at the integer -1 cast to the enum, marking "no type chosen". It must be set
         /// before RewardBoxTypeCodeName can find a name.
         /// </summary>
-        private RewardBoxTypeCode rewardTypeCode = (RewardBoxTypeCode)(-1);      // 報酬種別コード
+        private RewardBoxTypeCode rewardBoxTypeCode = (RewardBoxTypeCode)(-1);      // 報酬種別コード
         private List<RewardBoxPiece> rewardBoxPieceList = new List<RewardBoxPiece>();    // 報酬抽選ボックスパーツ定義リスト
         private string memo = "";                       // メモ
 
@@ -141,11 +141,11 @@ namespace Gallerex.MonsterDash.Documents
         {
             get
             {
-                return rewardId;
+                return rewardBoxId;
             }
             set
             {
-                rewardId = value;
+                rewardBoxId = value;
                 modified = true;
             }
         }
@@ -157,11 +157,11 @@ namespace Gallerex.MonsterDash.Documents
         {
             get
             {
-                return rewardTypeCode;
+                return rewardBoxTypeCode;
             }
             set
             {
-                rewardTypeCode = value;
+                rewardBoxTypeCode = value;
                 modified = true;
             }
         }
@@ -295,14 +295,14 @@ namespace Gallerex.MonsterDash.Documents
         /// <summary>
         /// 新規生成
         /// </summary>
-        /// <param name="rewardId">報酬ID</param>
+        /// <param name="rewardBoxId">報酬ID</param>
         /// <returns>新規ドキュメント</returns>
-        public static DocRewardBox Create(int rewardId)
+        public static DocRewardBox Create(int rewardBoxId)
         {
             DocRewardBox docRewardBox = new DocRewardBox()
             {
                 DataStatusCode = DataStatusCode.New,
-                RewardBoxId = rewardId
+                RewardBoxId = rewardBoxId
             };
             return docRewardBox;
         }
@@ -539,27 +539,27 @@ namespace Gallerex.MonsterDash.Documents
         /// <summary>
         /// 報酬抽選BOX多言語さテキストDictionary生成
         /// </summary>
-        /// <param name="rewardSkillId">報酬抽選BOXID</param>
+        /// <param name="rewardBoxId">報酬抽選BOXID</param>
         /// <returns></returns>
-        private static Dictionary<LanguageCode, DocRewardBoxText> CreateRewardBoxTextDictionary(int rewardSkillId)
+        private static Dictionary<LanguageCode, DocRewardBoxText> CreateRewardBoxTextDictionary(int rewardBoxId)
         {
             // By default, text is created only for the tool's current language.
-            return CreateRewardBoxTextDictionary(rewardSkillId, new List<LanguageCode> { Gallerex.Sdk.ToolDataContainer.LanguageCode });
+            return CreateRewardBoxTextDictionary(rewardBoxId, new List<LanguageCode> { Gallerex.Sdk.ToolDataContainer.LanguageCode });
         }
 
         /// <summary>
         /// 報酬抽選BOX多言語さテキストDictionary生成
         /// </summary>
-        /// <param name="rewardSkillId">報酬抽選BOXID</param>
+        /// <param name="rewardBoxId">報酬抽選BOXID</param>
         /// <param name="languageCodeList">言語コードリスト</param>
         /// <returns></returns>
-        private static Dictionary<LanguageCode, DocRewardBoxText> CreateRewardBoxTextDictionary(int rewardSkillId, List<LanguageCode> languageCodeList)
+        private static Dictionary<LanguageCode, DocRewardBoxText> CreateRewardBoxTextDictionary(int rewardBoxId, List<LanguageCode> languageCodeList)
         {
             Dictionary<LanguageCode, DocRewardBoxText> docRewardBoxTextDictionary = new Dictionary<LanguageCode, DocRewardBoxText>();
             foreach (LanguageCode languageCode in languageCodeList)
             {
                 // Each text starts with status New and the box's ID.
-                DocRewardBoxText docRewardBoxText = DocRewardBoxText.Create(rewardSkillId, languageCode);
+                DocRewardBoxText docRewardBoxText = DocRewardBoxText.Create(rewardBoxId, languageCode);
                 // Add throws ArgumentException if languageCodeList contains the same language
                 // twice.
                 docRewardBoxTextDictionary.Add(languageCode, docRewardBoxText);
@@ -571,13 +571,13 @@ namespace Gallerex.MonsterDash.Documents
         /// <summary>
         /// 新規生成
         /// </summary>
-        /// <param name="monsterId">報酬抽選BOXID</param>
+        /// <param name="rewardBoxId">報酬抽選BOXID</param>
         /// <param name="languageCodeList">言語リスト</param>
         /// <returns>新規ドキュメント</returns>
-        public static DocRewardBoxEntity Create(int monsterId, List<LanguageCode> languageCodeList)
+        public static DocRewardBoxEntity Create(int rewardBoxId, List<LanguageCode> languageCodeList)
         {
-            DocRewardBox docRewardBox = DocRewardBox.Create(monsterId);
-            Dictionary<LanguageCode, DocRewardBoxText> docRewardBoxTextDictionary = CreateRewardBoxTextDictionary(monsterId, languageCodeList);
+            DocRewardBox docRewardBox = DocRewardBox.Create(rewardBoxId);
+            Dictionary<LanguageCode, DocRewardBoxText> docRewardBoxTextDictionary = CreateRewardBoxTextDictionary(rewardBoxId, languageCodeList);
 
             // The initializer assigns DocRewardBox before DataStatusCode. The status setter writes
             // through to the box, so reversing this order would dereference null.
