@@ -67,9 +67,9 @@ namespace Gallerex.MonsterDash.Documents
 		public const float MAX_COOL_DOWN_TIME = 9999.9f;
 		public const int MIN_POWER_UP_EXP = 0;
 		/// <summary>
-		/// Same as int.MaxValue, so any non-negative int is accepted as power-up exp.
+		/// Any non-negative int is accepted as power-up exp.
 		/// </summary>
-		public const int MAX_POWER_UP_EXP = 2147483647;
+		public const int MAX_POWER_UP_EXP = int.MaxValue;
 		private int actionSkillId = -1;
 		/// <summary>
 		/// -1 is outside the enum's named values, so a new record has no effect type until one is

@@ -16,9 +16,9 @@ namespace Gallerex.MonsterDash.Documents
     {
         public const int MIN_GOLD_COST = 0         ;
         /// <summary>
-        /// The maximum equals int.MaxValue, so any non-negative int is a valid cost.
+        /// Any non-negative int is a valid cost.
         /// </summary>
-        public const int MAX_GOLD_COST = 2147483647;
+        public const int MAX_GOLD_COST = int.MaxValue;
 
         public static DocEvolutionBranch INVALID;
 
@@ -80,9 +80,9 @@ namespace Gallerex.MonsterDash.Documents
         {
             // Example: line 12, number 3 gives 12003. Numbers of 1000 or more run into the next
             // line's ids, and large line ids overflow int.
-            int eveolutionBranchId = evolutionLineId * POWER_EVOLUTIO_LINE + no;
+            int evolutionBranchId = evolutionLineId * POWER_EVOLUTIO_LINE + no;
 
-            return eveolutionBranchId;
+            return evolutionBranchId;
         }
 
         //-----------
@@ -105,7 +105,7 @@ namespace Gallerex.MonsterDash.Documents
         {
             get
             {
-                DataEvolutionBranch dataEvoluitonBranch = new DataEvolutionBranch()
+                DataEvolutionBranch dataEvolutionBranch = new DataEvolutionBranch()
                 {
                     evolution_branch_id = this.EvolutionBranchId,
                     evolution_line_id = this.EvolutionLineId,
@@ -115,7 +115,7 @@ namespace Gallerex.MonsterDash.Documents
                     gold_cost = this.GoldCost,
                 };
 
-                return dataEvoluitonBranch;
+                return dataEvolutionBranch;
             }
         }
 
