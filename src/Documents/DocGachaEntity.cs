@@ -293,20 +293,20 @@ namespace Gallerex.MonsterDash.Documents
 		}
 
 		private static Dictionary<LanguageCode, DocGachaText>
-								CreateGachaTextDictionary(int actionSkillId)
+								CreateGachaTextDictionary(int gachaId)
 		{
-			return CreateGachaTextDictionary(actionSkillId, new List<LanguageCode> { ToolDataContainer.LanguageCode });
+			return CreateGachaTextDictionary(gachaId, new List<LanguageCode> { ToolDataContainer.LanguageCode });
 		}
 
 		/// <summary>
 		/// A duplicate language in languageCodeList makes Dictionary.Add throw ArgumentException.
 		/// </summary>
 		private static Dictionary<LanguageCode, DocGachaText>
-								CreateGachaTextDictionary(int actionSkillId, List<LanguageCode> languageCodeList)
+								CreateGachaTextDictionary(int gachaId, List<LanguageCode> languageCodeList)
 		{
 			Dictionary<LanguageCode, DocGachaText> docGachaTextDictionary = new Dictionary<LanguageCode, DocGachaText>();
 			foreach(LanguageCode languageCode in languageCodeList) {
-				DocGachaText				docGachaText = DocGachaText.Create(actionSkillId, languageCode);
+				DocGachaText				docGachaText = DocGachaText.Create(gachaId, languageCode);
 
 				docGachaTextDictionary.Add(languageCode, docGachaText);
 			}
@@ -350,11 +350,10 @@ namespace Gallerex.MonsterDash.Documents
 			foreach(DocGacha docGacha in docGachaList) {
 				int gachaId = docGacha.GachaId;
 				Dictionary<LanguageCode, DocGachaText> docGachaTextDictionary = new Dictionary<LanguageCode, DocGachaText>();
-				int gachaId1 = docGacha.GachaId;
 				foreach(KeyValuePair<LanguageCode, DocMonsterDashText> kvp in docMonsterDashTextDictionary) {
 					DocMonsterDashText docMonsterDashText = kvp.Value;
 					foreach(DocGachaText docGachaText in docMonsterDashText.DocGachaTextList) {
-						if (docGachaText.GachaId == gachaId1) {
+						if (docGachaText.GachaId == gachaId) {
 							// Keyed by the text's own LanguageCode, so two texts for the same
 							// gacha and language make Add throw ArgumentException.
 							docGachaTextDictionary.Add(docGachaText.LanguageCode, docGachaText);
