@@ -98,8 +98,8 @@ namespace Gallerex.MonsterDash.Documents
                 // Throws KeyNotFoundException when the entity has no text for the current tool
                 // language, for example a monster INVALID or an entity loaded with no matching
                 // texts.
-                DocMissionText docDashText = DocMissionTextDictionary[ToolDataContainer.LanguageCode];
-                string name = docDashText.MissionName;
+                DocMissionText docMissionText = DocMissionTextDictionary[ToolDataContainer.LanguageCode];
+                string name = docMissionText.MissionName;
                 return name;
             }
         }
@@ -108,8 +108,8 @@ namespace Gallerex.MonsterDash.Documents
         {
             get
             {
-                DocMissionText docDashText = DocMissionTextDictionary[ToolDataContainer.LanguageCode];
-                string desc = docDashText.Description;
+                DocMissionText docMissionText = DocMissionTextDictionary[ToolDataContainer.LanguageCode];
+                string desc = docMissionText.Description;
                 return desc;
             }
         }
@@ -121,11 +121,11 @@ namespace Gallerex.MonsterDash.Documents
         /// </summary>
         public override DocBaseText AddNewText(LanguageCode srcLanguageCode, LanguageCode languageCode)
         {
-            DocMissionText staffText = DocMissionTextDictionary[srcLanguageCode];
-            DocMissionText newStaffText = staffText.Clone() as DocMissionText;
-            newStaffText.LanguageCode = languageCode;
-            DocMissionTextDictionary[languageCode] = newStaffText;
-            return newStaffText;
+            DocMissionText docMissionText = DocMissionTextDictionary[srcLanguageCode];
+            DocMissionText newDocMissionText = docMissionText.Clone() as DocMissionText;
+            newDocMissionText.LanguageCode = languageCode;
+            DocMissionTextDictionary[languageCode] = newDocMissionText;
+            return newDocMissionText;
         }
 
         public override void ResetModified()
@@ -172,17 +172,17 @@ namespace Gallerex.MonsterDash.Documents
         /// </summary>
         public static DocMissionEntity Copy(DocMissionEntity src, DocMissionEntity dst)
         {
-            Dictionary<LanguageCode, DocMissionText> dd = new Dictionary<LanguageCode, DocMissionText>();
+            Dictionary<LanguageCode, DocMissionText> docMissionTextDictionary = new Dictionary<LanguageCode, DocMissionText>();
 
             foreach (KeyValuePair<LanguageCode, DocMissionText> pair in src.DocMissionTextDictionary)
             {
                 LanguageCode languageCode = pair.Key;
                 DocMissionText docMissionText = pair.Value;
-                dd.Add(languageCode, docMissionText.Clone() as DocMissionText);
+                docMissionTextDictionary.Add(languageCode, docMissionText.Clone() as DocMissionText);
             }
 
             dst.DocMission = src.DocMission.Clone() as DocMission;
-            dst.DocMissionTextDictionary = dd;
+            dst.DocMissionTextDictionary = docMissionTextDictionary;
             return dst;
         }
 
@@ -322,14 +322,14 @@ namespace Gallerex.MonsterDash.Documents
         {
             get
             {
-                DataMissionText unlockText = new DataMissionText
+                DataMissionText dataMissionText = new DataMissionText
                     {
                         mission_id = MissionId,
                         language = (int)LanguageCode,
                         mission_name = MissionName,
                         description = Description,
                     };
-                return unlockText;
+                return dataMissionText;
             }
         }
 
@@ -500,8 +500,8 @@ namespace Gallerex.MonsterDash.Documents
             {
                 // Throws KeyNotFoundException when no text exists for the current tool language,
                 // which is always the case on INVALID.
-                DocMonsterText docDashText = DocMonsterTextDictionary[ToolDataContainer.LanguageCode];
-                string name = docDashText.MonsterName;
+                DocMonsterText docMonsterText = DocMonsterTextDictionary[ToolDataContainer.LanguageCode];
+                string name = docMonsterText.MonsterName;
                 return name;
             }
         }
@@ -512,11 +512,11 @@ namespace Gallerex.MonsterDash.Documents
         /// </summary>
         public override DocBaseText AddNewText(LanguageCode srcLanguageCode, LanguageCode languageCode)
         {
-            DocMonsterText staffText = DocMonsterTextDictionary[srcLanguageCode];
-            DocMonsterText newStaffText = staffText.Clone() as DocMonsterText;
-            newStaffText.LanguageCode = languageCode;
-            DocMonsterTextDictionary[languageCode] = newStaffText;
-            return newStaffText;
+            DocMonsterText docMonsterText = DocMonsterTextDictionary[srcLanguageCode];
+            DocMonsterText newDocMonsterText = docMonsterText.Clone() as DocMonsterText;
+            newDocMonsterText.LanguageCode = languageCode;
+            DocMonsterTextDictionary[languageCode] = newDocMonsterText;
+            return newDocMonsterText;
         }
 
         public override void ResetModified()
@@ -557,17 +557,17 @@ namespace Gallerex.MonsterDash.Documents
         /// </summary>
         public static DocMonsterEntity Copy(DocMonsterEntity src, DocMonsterEntity dst)
         {
-            Dictionary<LanguageCode, DocMonsterText> dd = new Dictionary<LanguageCode, DocMonsterText>();
+            Dictionary<LanguageCode, DocMonsterText> docMonsterTextDictionary = new Dictionary<LanguageCode, DocMonsterText>();
 
             foreach (KeyValuePair<LanguageCode, DocMonsterText> pair in src.DocMonsterTextDictionary)
             {
                 LanguageCode languageCode = pair.Key;
                 DocMonsterText docMonsterText = pair.Value;
-                dd.Add(languageCode, docMonsterText.Clone() as DocMonsterText);
+                docMonsterTextDictionary.Add(languageCode, docMonsterText.Clone() as DocMonsterText);
             }
 
             dst.DocMonster = src.DocMonster.Clone() as DocMonster;
-            dst.DocMonsterTextDictionary = dd;
+            dst.DocMonsterTextDictionary = docMonsterTextDictionary;
             return dst;
         }
 
@@ -709,14 +709,14 @@ namespace Gallerex.MonsterDash.Documents
         {
             get
             {
-                DataMonsterText unlockText = new DataMonsterText
+                DataMonsterText dataMonsterText = new DataMonsterText
                     {
                         monster_id = MonsterId,
                         language = (int)LanguageCode,
                         monster_name = MonsterName,
                         description = Description,
                     };
-                return unlockText;
+                return dataMonsterText;
             }
         }
 

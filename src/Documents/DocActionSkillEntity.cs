@@ -175,12 +175,12 @@ namespace Gallerex.MonsterDash.Documents
 		}
 		
 		/// <summary>
-		/// The monsterId argument is used as the action skill id for both the skill and its texts.
+		/// The id is used for both the skill and its texts.
 		/// </summary>
-		static public DocActionSkillEntity Create(int monsterId, List<LanguageCode> languageCodeList)
+		static public DocActionSkillEntity Create(int actionSkillId, List<LanguageCode> languageCodeList)
 		{
-			DocActionSkill actionSkill = DocActionSkill.Create(monsterId);
-			Dictionary<LanguageCode, DocActionSkillText> docActionSkillTextDictionary = CreateActionSkillTextDictionary(monsterId, languageCodeList);
+			DocActionSkill actionSkill = DocActionSkill.Create(actionSkillId);
+			Dictionary<LanguageCode, DocActionSkillText> docActionSkillTextDictionary = CreateActionSkillTextDictionary(actionSkillId, languageCodeList);
 
 			// The status is set after DocActionSkill in the initializer, because the property
 			// writes through to it.

@@ -235,17 +235,17 @@ namespace Gallerex.MonsterDash.Documents
 		//--------------------------------------------------------------
 		// << メソッド
 		//--------------------------------------------------------------
-		private static Dictionary<LanguageCode, DocAiTableText> CreateAiTableTextDictionary(int actionSkillId)
+		private static Dictionary<LanguageCode, DocAiTableText> CreateAiTableTextDictionary(int aiTableId)
 		{
 			var languageCodeList = new List<LanguageCode>() { ToolDataContainer.LanguageCode };
-			return CreateAiTableTextDictionary(actionSkillId, languageCodeList);
+			return CreateAiTableTextDictionary(aiTableId, languageCodeList);
 		}
-		private static Dictionary<LanguageCode, DocAiTableText> CreateAiTableTextDictionary(int actionSkillId, List<LanguageCode> languageCodeList)
+		private static Dictionary<LanguageCode, DocAiTableText> CreateAiTableTextDictionary(int aiTableId, List<LanguageCode> languageCodeList)
 		{
 			var docAiTableTextDictionary = new Dictionary<LanguageCode, DocAiTableText>();
 			foreach (var languageCode in languageCodeList)
 			{
-				var docAiTableText = DocAiTableText.Create(actionSkillId, languageCode);
+				var docAiTableText = DocAiTableText.Create(aiTableId, languageCode);
 				docAiTableTextDictionary.Add(languageCode, docAiTableText);
 			}
 			return docAiTableTextDictionary;

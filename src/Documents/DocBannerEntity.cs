@@ -18,11 +18,11 @@ namespace Gallerex.MonsterDash.Documents
 		/// </summary>
 		static DocBannerEntity()
 		{
-			var topicLine = DocBanner.INVALID;
+			var docBanner = DocBanner.INVALID;
 			var dict = CreateBannerTextDictionary(-1);
 			INVALID = new DocBannerEntity()
 			{
-				DocBanner = topicLine,
+				DocBanner = docBanner,
 				DocBannerTextDictionary = dict,
 			};
 		}
@@ -169,33 +169,33 @@ namespace Gallerex.MonsterDash.Documents
 			return "--------";
 		}
 
-		private static Dictionary<Sdk.Codes.LanguageCode, DocBannerText> CreateBannerTextDictionary(int actionSkillId)
+		private static Dictionary<Sdk.Codes.LanguageCode, DocBannerText> CreateBannerTextDictionary(int bannerId)
 		{
 			// A single-language dictionary for the tool's current language only.
 			var languageCodeList = new List<Sdk.Codes.LanguageCode> { Sdk.ToolDataContainer.LanguageCode, };
-			return CreateBannerTextDictionary(actionSkillId,languageCodeList);
+			return CreateBannerTextDictionary(bannerId,languageCodeList);
 		}
-		private static Dictionary<Sdk.Codes.LanguageCode, DocBannerText> CreateBannerTextDictionary(int actionSkillId,List<Sdk.Codes.LanguageCode> languageCodeList)
+		private static Dictionary<Sdk.Codes.LanguageCode, DocBannerText> CreateBannerTextDictionary(int bannerId,List<Sdk.Codes.LanguageCode> languageCodeList)
 		{
 			var dict = new Dictionary<Sdk.Codes.LanguageCode, DocBannerText>();
 			foreach (var i in languageCodeList)
 			{
-				var value = DocBannerText.Create(actionSkillId, i);
+				var value = DocBannerText.Create(bannerId, i);
 				// Add throws if the language list holds the same code twice.
 				dict.Add(i, value);
 			}
 			return dict;
 		}
-		public static DocBannerEntity Create(int BannerId, List<Sdk.Codes.LanguageCode> languageCodeList)
+		public static DocBannerEntity Create(int bannerId, List<Sdk.Codes.LanguageCode> languageCodeList)
 		{
-			var topicLine = DocBanner.Create(BannerId);
+			var docBanner = DocBanner.Create(bannerId);
 			// Texts get the same ID as the banner, so ID lookups match.
-			var monsterDashTextDictionary = CreateBannerTextDictionary(BannerId, languageCodeList);
+			var docBannerTextDictionary = CreateBannerTextDictionary(bannerId, languageCodeList);
 			DocBannerEntity item = new DocBannerEntity()
 			{
-				DocBanner = topicLine,
+				DocBanner = docBanner,
 				DataStatusCode = Sdk.Codes.DataStatusCode.New,
-				DocBannerTextDictionary = monsterDashTextDictionary,
+				DocBannerTextDictionary = docBannerTextDictionary,
 			};
 			return item;
 		}

@@ -26,14 +26,14 @@ namespace Gallerex.MonsterDash.Documents
 			{
 				// Builds a new data object on each read, so changes to the result are not written
 				// back.
-				var dataTopicLineText = new Gallerex.MonsterDash.Data.DataBannerText
+				var dataBannerText = new Gallerex.MonsterDash.Data.DataBannerText
 				{
 					banner_id = this.BannerId,
 					language = (int)this.LanguageCode,
 					banner_name = this.BannerName,
 					description = this.Description,
 				};
-				return dataTopicLineText;
+				return dataBannerText;
 			}
 		}
 		/// <summary>バナーID</summary>

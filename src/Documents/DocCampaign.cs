@@ -213,19 +213,19 @@ namespace Gallerex.MonsterDash.Documents
 		/// </summary>
 		public static DocCampaign Create(int campaignId)
 		{			
-			var emptyNewkamCampaignParam = new CampaignParam() {
+			var emptyCampaignParam = new CampaignParam() {
 				stageIdList = new List<int>(),
 				showText = ""
 			};
 
 			// Serializes to {"stageIdList":[],"showText":""}, so a new campaign always has
 			// parseable params.
-			var emptyNewkamCampaignParamText = Newtonsoft.Json.JsonConvert.SerializeObject(emptyNewkamCampaignParam);
+			var emptyCampaignParamText = Newtonsoft.Json.JsonConvert.SerializeObject(emptyCampaignParam);
 
 			var docCampaign = new DocCampaign() {
 				DataStatusCode = DataStatusCode.New,
 				CampaignId = campaignId,
-				Param = emptyNewkamCampaignParamText
+				Param = emptyCampaignParamText
 			};
 			return docCampaign;	
 		}

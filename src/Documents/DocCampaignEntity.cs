@@ -202,22 +202,22 @@ namespace Gallerex.MonsterDash.Documents
 		/// <summary>
 		/// CD𖄂߂ĐVKɃeLXglȂCX^XB
 		/// </summary>
-		private static Dictionary<LanguageCode, DocCampaignText> CreateCampaignTextDictionary(int actionSkillId)
+		private static Dictionary<LanguageCode, DocCampaignText> CreateCampaignTextDictionary(int campaignId)
 		{
 			// Used only by the sentinel.
 			List<LanguageCode> languageCodeList = new List<LanguageCode> {
 				ToolDataContainer.LanguageCode
 			};
-			return  CreateCampaignTextDictionary(actionSkillId, languageCodeList);
+			return  CreateCampaignTextDictionary(campaignId, languageCodeList);
 		}
 
-		private static Dictionary<LanguageCode, DocCampaignText> CreateCampaignTextDictionary(int actionSkillId, List<LanguageCode> languageCodeList)
+		private static Dictionary<LanguageCode, DocCampaignText> CreateCampaignTextDictionary(int campaignId, List<LanguageCode> languageCodeList)
 		{
 			// eLXgʂ̃CX^X
 			Dictionary<LanguageCode, DocCampaignText> docCampaignTextDictionary = new Dictionary<LanguageCode, DocCampaignText>();
 			foreach (LanguageCode languageCode in languageCodeList) {
 				// The parameter holds the campaign id that each text receives.
-				DocCampaignText docCampaignText = DocCampaignText.Create(actionSkillId, languageCode);
+				DocCampaignText docCampaignText = DocCampaignText.Create(campaignId, languageCode);
 				docCampaignTextDictionary.Add(languageCode, docCampaignText);
 			}
 			return docCampaignTextDictionary;

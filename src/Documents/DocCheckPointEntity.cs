@@ -199,14 +199,14 @@ namespace Gallerex.MonsterDash.Documents
 			foreach(var docCheckPoint in docCheckPointList){
 				// Pieces keep the order of the input list; a checkpoint with no pieces gets an
 				// empty list, and a piece whose id matches no checkpoint is dropped.
-				List<DocCheckPointPiece> fileteredDocCheckPointPieceList = new List<DocCheckPointPiece>();
-				foreach(var docRaceCheckPointPiece in docCheckPointPieceList){
-					if(docRaceCheckPointPiece.CheckPointId == docCheckPoint.CheckPointId){
-						fileteredDocCheckPointPieceList.Add(docRaceCheckPointPiece);
+				List<DocCheckPointPiece> filteredDocCheckPointPieceList = new List<DocCheckPointPiece>();
+				foreach(var docCheckPointPiece in docCheckPointPieceList){
+					if(docCheckPointPiece.CheckPointId == docCheckPoint.CheckPointId){
+						filteredDocCheckPointPieceList.Add(docCheckPointPiece);
 					}
 				}
-				DocCheckPointEntity docRaceCheckPointEntity = new DocCheckPointEntity{DocCheckPoint = docCheckPoint, DocCheckPointPieceList = fileteredDocCheckPointPieceList};
-				docCheckPointEntityList.Add(docRaceCheckPointEntity);
+				DocCheckPointEntity docCheckPointEntity = new DocCheckPointEntity{DocCheckPoint = docCheckPoint, DocCheckPointPieceList = filteredDocCheckPointPieceList};
+				docCheckPointEntityList.Add(docCheckPointEntity);
 			}
 			return docCheckPointEntityList;
 		}

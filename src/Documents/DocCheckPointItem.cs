@@ -49,15 +49,15 @@ namespace Gallerex.MonsterDash.Documents
 		}
 
 		//---------------------------------------------------------
-		private int actionSkillId = -1;
-		private CheckPointItemEffectTypeCode actionSkillEffectTypeCode = (CheckPointItemEffectTypeCode)(-1);
+		private int checkPointItemId = -1;
+		private CheckPointItemEffectTypeCode checkPointItemEffectTypeCode = (CheckPointItemEffectTypeCode)(-1);
 		private string param = "";
 
 		/// <summary>
 		/// Each setter sets modified, even when the value is unchanged.
 		/// </summary>
-		public int CheckPointItemId { get { return this.actionSkillId; } set { this.actionSkillId = value; this.modified = true; } }
-		public CheckPointItemEffectTypeCode CheckPointItemEffectTypeCode { get { return this.actionSkillEffectTypeCode; } set { this.actionSkillEffectTypeCode = value; this.modified = true; } }
+		public int CheckPointItemId { get { return this.checkPointItemId; } set { this.checkPointItemId = value; this.modified = true; } }
+		public CheckPointItemEffectTypeCode CheckPointItemEffectTypeCode { get { return this.checkPointItemEffectTypeCode; } set { this.checkPointItemEffectTypeCode = value; this.modified = true; } }
 		public string Param { get { return this.param; } set { this.param = value; this.modified = true; } }
 
 		//----------------------------------------------------------

@@ -211,17 +211,17 @@ namespace Gallerex.MonsterDash.Documents
 		/// <summary>
 		/// 未定義のDocCheckPointItemTextを生成
 		/// </summary>
-		private static Dictionary<LanguageCode, DocCheckPointItemText> CreateCheckPointItemTextDictionary(int actionSkillId)
+		private static Dictionary<LanguageCode, DocCheckPointItemText> CreateCheckPointItemTextDictionary(int checkPointItemId)
 		{
 			// Builds a dictionary holding only the current tool language.
-			return CreateCheckPointItemTextDictionary(actionSkillId, new List<LanguageCode>{ToolDataContainer.LanguageCode});
+			return CreateCheckPointItemTextDictionary(checkPointItemId, new List<LanguageCode>{ToolDataContainer.LanguageCode});
 		}
-		private static Dictionary<LanguageCode, DocCheckPointItemText> CreateCheckPointItemTextDictionary(int actionSkillId, List<LanguageCode> languageCodeList)
+		private static Dictionary<LanguageCode, DocCheckPointItemText> CreateCheckPointItemTextDictionary(int checkPointItemId, List<LanguageCode> languageCodeList)
 		{
 			Dictionary<LanguageCode, DocCheckPointItemText> dictionary = new Dictionary<LanguageCode, DocCheckPointItemText>();
 			foreach(LanguageCode languageCode in languageCodeList){
 				// The id passed in becomes the text's CheckPointItemId.
-				DocCheckPointItemText docCheckPointItemText = DocCheckPointItemText.Create(actionSkillId, languageCode);
+				DocCheckPointItemText docCheckPointItemText = DocCheckPointItemText.Create(checkPointItemId, languageCode);
 				dictionary.Add(languageCode, docCheckPointItemText);
 			}
 			return dictionary;
@@ -230,11 +230,11 @@ namespace Gallerex.MonsterDash.Documents
 		/// <summary>
 		/// 未定義のDocCheckPointItemDataを生成
 		/// </summary>
-		public static DocCheckPointItemEntity Create(int monsterId, List<LanguageCode> languageCodeList)
+		public static DocCheckPointItemEntity Create(int checkPointItemId, List<LanguageCode> languageCodeList)
 		{
 			// The same id is used for the item and for every language text, so they stay linked.
-			DocCheckPointItem docCheckPointItem = DocCheckPointItem.Create(monsterId);
-			Dictionary<LanguageCode, DocCheckPointItemText> docCheckPointItemTextDictionary = CreateCheckPointItemTextDictionary(monsterId, languageCodeList);
+			DocCheckPointItem docCheckPointItem = DocCheckPointItem.Create(checkPointItemId);
+			Dictionary<LanguageCode, DocCheckPointItemText> docCheckPointItemTextDictionary = CreateCheckPointItemTextDictionary(checkPointItemId, languageCodeList);
 			DocCheckPointItemEntity docCheckPointItemEntity = new DocCheckPointItemEntity{DocCheckPointItem = docCheckPointItem, DataStatusCode = DataStatusCode.New, DocCheckPointItemTextDictionary = docCheckPointItemTextDictionary};
 			return docCheckPointItemEntity;
 		}
@@ -248,21 +248,21 @@ namespace Gallerex.MonsterDash.Documents
 			List<DocCheckPointItemEntity> docCheckPointItemEntityList = new List<DocCheckPointItemEntity>();
 			foreach(var docCheckPointItem in docCheckPointItemList){
 				Dictionary<LanguageCode, DocCheckPointItemText> docCheckPointItemTextDictionary = new Dictionary<LanguageCode, DocCheckPointItemText>();
-				var monsterId = docCheckPointItem.CheckPointItemId;
+				var checkPointItemId = docCheckPointItem.CheckPointItemId;
 				// Collects every text matching this item's id across all language files; two
 				// matching texts with the same language throw ArgumentException from Add.
 				foreach(var pair1 in docMonsterDashTextDictionary) {
 					var docMonsterDashText = pair1.Value;
 					foreach(var docCheckPointItemText in docMonsterDashText.DocCheckPointItemTextList){
-						if(docCheckPointItemText.CheckPointItemId == monsterId){
+						if(docCheckPointItemText.CheckPointItemId == checkPointItemId){
 							docCheckPointItemTextDictionary.Add(docCheckPointItemText.LanguageCode, docCheckPointItemText);
 						}
 					}
 				}
 				// Items with no matching text get an empty dictionary, so reading the name of such
 				// an entity throws.
-				var docMonsterEntity = new DocCheckPointItemEntity{DocCheckPointItem = docCheckPointItem, DocCheckPointItemTextDictionary = docCheckPointItemTextDictionary};
-				docCheckPointItemEntityList.Add(docMonsterEntity);
+				var docCheckPointItemEntity = new DocCheckPointItemEntity{DocCheckPointItem = docCheckPointItem, DocCheckPointItemTextDictionary = docCheckPointItemTextDictionary};
+				docCheckPointItemEntityList.Add(docCheckPointItemEntity);
 			}
 			return docCheckPointItemEntityList;
 		}

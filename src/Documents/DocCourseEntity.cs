@@ -197,11 +197,11 @@ namespace Gallerex.MonsterDash.Documents
         //-----------//
         // Attribute //
         //-----------//
-        private static Dictionary<LanguageCode, DocCourseText> CreateCourseTextDictionary(int coursed)
+        private static Dictionary<LanguageCode, DocCourseText> CreateCourseTextDictionary(int courseId)
         {
             return CreateCourseTextDictionary
             (
-                coursed,
+                courseId,
                 new List<LanguageCode>()
                 {
                     ToolDataContainer.LanguageCode,
@@ -209,7 +209,7 @@ namespace Gallerex.MonsterDash.Documents
             );
         }
 
-        private static Dictionary<LanguageCode, DocCourseText> CreateCourseTextDictionary(int coursed, List<LanguageCode> languageCodeList)
+        private static Dictionary<LanguageCode, DocCourseText> CreateCourseTextDictionary(int courseId, List<LanguageCode> languageCodeList)
         {
             Dictionary<LanguageCode, DocCourseText> docCourseTextDictionary = new Dictionary<LanguageCode, DocCourseText>();
 
@@ -217,7 +217,7 @@ namespace Gallerex.MonsterDash.Documents
             {
                 DocCourseText docCourseText = DocCourseText.Create
                 (
-                    coursed,
+                    courseId,
                     languageCode
                 );
 
@@ -230,10 +230,10 @@ namespace Gallerex.MonsterDash.Documents
         /// <summary>
         /// The id argument is used as the course id for both the course and its texts.
         /// </summary>
-        public static DocCourseEntity Create(int monsterId, List<LanguageCode> languageCodeList)
+        public static DocCourseEntity Create(int courseId, List<LanguageCode> languageCodeList)
         {
-            DocCourse docCourse = DocCourse.Create(monsterId);
-            Dictionary<LanguageCode, DocCourseText> docCourseTextDictionary = CreateCourseTextDictionary(monsterId, languageCodeList);
+            DocCourse docCourse = DocCourse.Create(courseId);
+            Dictionary<LanguageCode, DocCourseText> docCourseTextDictionary = CreateCourseTextDictionary(courseId, languageCodeList);
 
             DocCourseEntity docCourseEntity = new DocCourseEntity()
             {

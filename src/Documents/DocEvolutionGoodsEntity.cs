@@ -153,20 +153,20 @@ namespace Gallerex.MonsterDash.Documents
 		}
 
 		/// <summary>
-		/// Despite the parameter name, the value is used as the evolution material id of each text.
+		/// The id becomes the evolution goods id of each text.
 		/// </summary>
-		private static Dictionary< LanguageCode, DocEvolutionGoodsText > CreateEvolutionGoodsTextDictionary( int actionSkillId )
+		private static Dictionary< LanguageCode, DocEvolutionGoodsText > CreateEvolutionGoodsTextDictionary( int evolutionGoodsId )
 		{
-			return CreateEvolutionGoodsTextDictionary( actionSkillId, new List< LanguageCode> { ToolDataContainer.LanguageCode } );
+			return CreateEvolutionGoodsTextDictionary( evolutionGoodsId, new List< LanguageCode> { ToolDataContainer.LanguageCode } );
 		}
 
-		private static Dictionary< LanguageCode, DocEvolutionGoodsText > CreateEvolutionGoodsTextDictionary( int actionSkillId, List< LanguageCode > languageCodeList )
+		private static Dictionary< LanguageCode, DocEvolutionGoodsText > CreateEvolutionGoodsTextDictionary( int evolutionGoodsId, List< LanguageCode > languageCodeList )
 		{
 			Dictionary< LanguageCode, DocEvolutionGoodsText > t = new Dictionary< LanguageCode, DocEvolutionGoodsText >();
 
 			foreach ( var languageCode in languageCodeList )
 			{
-				DocEvolutionGoodsText docEvolutionGoodsText = DocEvolutionGoodsText.Create( actionSkillId, languageCode );
+				DocEvolutionGoodsText docEvolutionGoodsText = DocEvolutionGoodsText.Create( evolutionGoodsId, languageCode );
 
 				t.Add( languageCode, docEvolutionGoodsText );
 			}

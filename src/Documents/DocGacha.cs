@@ -87,11 +87,11 @@ namespace Gallerex.MonsterDash.Documents
 		/// </summary>
 		public int GachaId
 		{
-			get { return gachalId; }
+			get { return gachaId; }
 			// Every setter marks the document modified, even when the value is unchanged.
-			set { gachalId = value; modified = true; }
+			set { gachaId = value; modified = true; }
 		}
-		int gachalId = -1;
+		int gachaId = -1;
 
 
 		/// <summary>
@@ -278,8 +278,8 @@ namespace Gallerex.MonsterDash.Documents
 		{
 			// Sorts by GachaId alone; an object that is not a DocGacha becomes null and the next
 			// line then throws.
-			DocGacha task = obj as DocGacha;
-			return GachaId.CompareTo(task.GachaId);
+			DocGacha other = obj as DocGacha;
+			return GachaId.CompareTo(other.GachaId);
 		}
 
 		#endregion
@@ -337,13 +337,13 @@ namespace Gallerex.MonsterDash.Documents
 
 		#endregion
 
-		public static DocGacha Create(int gachalId)
+		public static DocGacha Create(int gachaId)
 		{
 			// A new document starts with DataStatusCode New, whatever id it is given.
 			DocGacha docGacha = new()
 			{
 				DataStatusCode = DataStatusCode.New,
-				GachaId = gachalId,
+				GachaId = gachaId,
 
 			};
 

@@ -78,10 +78,10 @@ namespace Gallerex.MonsterDash.Documents
 		/// </summary>
 		public int GachaId
 		{
-			get { return gachalId; }
-			set { gachalId = value; modified = true; }
+			get { return gachaId; }
+			set { gachaId = value; modified = true; }
 		}
-		int gachalId = -1;
+		int gachaId = -1;
 
 		/// <summary>
 		/// モンスターグループID	
@@ -167,13 +167,13 @@ namespace Gallerex.MonsterDash.Documents
 
 		public int CompareTo(object obj)
 		{
-			DocGachaMonsterGroup task = obj as DocGachaMonsterGroup;
+			DocGachaMonsterGroup other = obj as DocGachaMonsterGroup;
 			// Sorts by gacha first and by monster group within a gacha, so the groups of one gacha
 			// stay together.
-			int result = GachaId.CompareTo(task.GachaId);
+			int result = GachaId.CompareTo(other.GachaId);
 			if (result == 0)
 			{
-				result = MonsterGroupId.CompareTo(task.MonsterGroupId);
+				result = MonsterGroupId.CompareTo(other.MonsterGroupId);
 			}
 			return result;
 		}
@@ -234,15 +234,15 @@ namespace Gallerex.MonsterDash.Documents
 
 		#endregion
 
-		public static DocGachaMonsterGroup Create(int gachalId,int monsterGrupId, string monsterGroupName)
+		public static DocGachaMonsterGroup Create(int gachaId,int monsterGroupId, string monsterGroupName)
 		{
 			// A new row starts with DataStatusCode New and takes the id, group and name given
 			// by the caller.
 			DocGachaMonsterGroup docGachaMonsterGroup = new()
 			{
 				DataStatusCode = DataStatusCode.New,
-				GachaId = gachalId,
-				MonsterGroupId = monsterGrupId,
+				GachaId = gachaId,
+				MonsterGroupId = monsterGroupId,
 				MonsterGroupName = monsterGroupName,
 			};
 

@@ -67,14 +67,14 @@ namespace Gallerex.MonsterDash.Documents
 			{
 				// Builds a fresh export record on each read; the language is written as its
 				// integer enum value.
-				DataGachaText				dataDungeonText = new DataGachaText() {
+				DataGachaText				dataGachaText = new DataGachaText() {
 					gacha_id = GachaId,
 					language = (int)LanguageCode,
 					gacha_name = GachaName,
 					description = Description
 				};
 
-				return dataDungeonText;
+				return dataGachaText;
 			}
 		}
 
@@ -173,11 +173,11 @@ namespace Gallerex.MonsterDash.Documents
 		/// <summary>
 		/// New text starts with status New and no name or description.
 		/// </summary>
-		public static DocGachaText			Create(int gacharId, LanguageCode languageCode)
+		public static DocGachaText			Create(int gachaId, LanguageCode languageCode)
 		{
 			DocGachaText				docGachaText = new DocGachaText() {
 				DataStatusCode = DataStatusCode.New,
-				GachaId = gacharId,
+				GachaId = gachaId,
 				LanguageCode = languageCode
 			};
 			return docGachaText;

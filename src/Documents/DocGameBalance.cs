@@ -81,10 +81,10 @@ namespace Gallerex.MonsterDash.Documents
 			// field.
 			get
 			{
-				string					gamePlaParamJson = JsonConvert.SerializeObject(gameBalanceParam);
+				string					gameBalanceParamJson = JsonConvert.SerializeObject(gameBalanceParam);
 				DataGameBalance			dataGameBalance = new DataGameBalance() {
 					game_balance_id = GameBalanceId,
-					param = gamePlaParamJson
+					param = gameBalanceParamJson
 				};
 
 				return dataGameBalance;

@@ -231,20 +231,20 @@ namespace Gallerex.MonsterDash.Documents
 		/// The parameter is passed on as the id of the created texts.
 		/// </summary>
 		private static Dictionary<LanguageCode, DocGameBalanceText>
-									CreateGameBalanceTextDictionary(int actionSkillId)
+									CreateGameBalanceTextDictionary(int gameBalanceId)
 		{
-			return CreateGameBalanceTextDictionary(actionSkillId, new List<LanguageCode> { ToolDataContainer.LanguageCode });
+			return CreateGameBalanceTextDictionary(gameBalanceId, new List<LanguageCode> { ToolDataContainer.LanguageCode });
 		}
 
 		/// <summary>
 		/// A duplicate language in languageCodeList makes Dictionary.Add throw ArgumentException.
 		/// </summary>
 		private static Dictionary<LanguageCode, DocGameBalanceText>
-									CreateGameBalanceTextDictionary(int actionSkillId, List<LanguageCode> languageCodeList)
+									CreateGameBalanceTextDictionary(int gameBalanceId, List<LanguageCode> languageCodeList)
 		{
 			Dictionary<LanguageCode, DocGameBalanceText> docGameBalanceTextDictionary = new Dictionary<LanguageCode, DocGameBalanceText>();
 			foreach(LanguageCode languageCode in languageCodeList) {
-				DocGameBalanceText			docGameBalanceText = DocGameBalanceText.Create(actionSkillId, languageCode);
+				DocGameBalanceText			docGameBalanceText = DocGameBalanceText.Create(gameBalanceId, languageCode);
 
 				docGameBalanceTextDictionary.Add(languageCode, docGameBalanceText);
 			}
@@ -259,10 +259,10 @@ namespace Gallerex.MonsterDash.Documents
 		/// The given id is used for both the document and its texts. DataStatusCode must follow
 		/// DocGameBalance in the initializer because the property forwards to it.
 		/// </summary>
-		public static DocGameBalanceEntity	Create(int gameDesignId, List<LanguageCode> languageCodeList)
+		public static DocGameBalanceEntity	Create(int gameBalanceId, List<LanguageCode> languageCodeList)
 		{
-			DocGameBalance				docGameBalance = DocGameBalance.Create(gameDesignId);
-			Dictionary<LanguageCode, DocGameBalanceText> docGameBalanceTextDictionary = CreateGameBalanceTextDictionary(gameDesignId, languageCodeList);
+			DocGameBalance				docGameBalance = DocGameBalance.Create(gameBalanceId);
+			Dictionary<LanguageCode, DocGameBalanceText> docGameBalanceTextDictionary = CreateGameBalanceTextDictionary(gameBalanceId, languageCodeList);
 
 			DocGameBalanceEntity		docGameBalanceEntity = new DocGameBalanceEntity() {
 				DocGameBalance = docGameBalance,

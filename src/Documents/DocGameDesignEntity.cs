@@ -231,20 +231,20 @@ namespace Gallerex.MonsterDash.Documents
 		/// The parameter is passed on as the id of the created texts.
 		/// </summary>
 		private static Dictionary<LanguageCode, DocGameDesignText>
-									CreateGameDesignTextDictionary(int actionSkillId)
+									CreateGameDesignTextDictionary(int gameDesignId)
 		{
-			return CreateGameDesignTextDictionary(actionSkillId, new List<LanguageCode> { ToolDataContainer.LanguageCode });
+			return CreateGameDesignTextDictionary(gameDesignId, new List<LanguageCode> { ToolDataContainer.LanguageCode });
 		}
 
 		/// <summary>
 		/// A duplicate language in languageCodeList makes Dictionary.Add throw ArgumentException.
 		/// </summary>
 		private static Dictionary<LanguageCode, DocGameDesignText>
-									CreateGameDesignTextDictionary(int actionSkillId, List<LanguageCode> languageCodeList)
+									CreateGameDesignTextDictionary(int gameDesignId, List<LanguageCode> languageCodeList)
 		{
 			Dictionary<LanguageCode, DocGameDesignText> docGameDesignTextDictionary = new Dictionary<LanguageCode, DocGameDesignText>();
 			foreach(LanguageCode languageCode in languageCodeList) {
-				DocGameDesignText			docGameDesignText = DocGameDesignText.Create(actionSkillId, languageCode);
+				DocGameDesignText			docGameDesignText = DocGameDesignText.Create(gameDesignId, languageCode);
 
 				docGameDesignTextDictionary.Add(languageCode, docGameDesignText);
 			}

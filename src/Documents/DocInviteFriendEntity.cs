@@ -241,13 +241,13 @@ namespace Gallerex.MonsterDash.Documents
 			// The new reward and all of its texts share inviteFriendId.
 			var docInviteFriend = DocInviteFriend.Create(inviteFriendId);
 			var DocInviteFriendTextDictionary = CreateInviteFriendTextDictionary(inviteFriendId, languageCodeList);
-			var docInviteFriendEntry = new DocInviteFriendEntity()
+			var docInviteFriendEntity = new DocInviteFriendEntity()
 			{
 				DocInviteFriend = docInviteFriend,
 				DataStatusCode = DataStatusCode.New,
 				DocInviteFriendTextDictionary = DocInviteFriendTextDictionary
 			};
-			return docInviteFriendEntry;
+			return docInviteFriendEntity;
 		}
 		#endregion
 

@@ -21,11 +21,11 @@ namespace Gallerex.MonsterDash.Documents {
 		static DocItemEntity() {
 			DocItem docItem = DocItem.INVALID;
 			Dictionary<LanguageCode, DocItemText> docItemTextDictionary = CreateItemTextDictionary(-1);
-			DocItemEntity itemShop = new DocItemEntity {
+			DocItemEntity docItemEntity = new DocItemEntity {
 				DocItem = docItem,
 				DocItemTextDictionary = docItemTextDictionary
 			};
-			INVALID = itemShop;
+			INVALID = docItemEntity;
 		}
 
 		/*
@@ -143,19 +143,19 @@ namespace Gallerex.MonsterDash.Documents {
 		 * Static
 		 */
 
-		private static Dictionary<LanguageCode, DocItemText> CreateItemTextDictionary(int actionSkillId) {
+		private static Dictionary<LanguageCode, DocItemText> CreateItemTextDictionary(int itemId) {
 			LanguageCode[] languageCodeArray = { ToolDataContainer.LanguageCode };
-			return CreateItemTextDictionary(actionSkillId, new List<LanguageCode>(languageCodeArray));
+			return CreateItemTextDictionary(itemId, new List<LanguageCode>(languageCodeArray));
 		}
 
 		/// <summary>
 		/// Duplicate languages in the list make Add throw.
 		/// </summary>
-		private static Dictionary<LanguageCode, DocItemText> CreateItemTextDictionary(int actionSkillId, List<LanguageCode> languageCodeList) {
+		private static Dictionary<LanguageCode, DocItemText> CreateItemTextDictionary(int itemId, List<LanguageCode> languageCodeList) {
 			Dictionary<LanguageCode, DocItemText> docItemTextDictionary = new Dictionary<LanguageCode, DocItemText>();
 			DocItemText docItemText;
 			foreach (LanguageCode languageCode in languageCodeList) {
-				docItemText = DocItemText.Create(actionSkillId, languageCode);
+				docItemText = DocItemText.Create(itemId, languageCode);
 				docItemTextDictionary.Add(languageCode, docItemText);
 			}
 			return docItemTextDictionary;

@@ -147,19 +147,19 @@ namespace Gallerex.MonsterDash.Documents {
 		 * Static
 		 */
 
-		private static Dictionary<LanguageCode, DocItemShopText> CreateItemShopTextDictionary(int actionSkillId) {
+		private static Dictionary<LanguageCode, DocItemShopText> CreateItemShopTextDictionary(int itemShopId) {
 			LanguageCode[] languageCodeArray = { ToolDataContainer.LanguageCode };
-			return CreateItemShopTextDictionary(actionSkillId, new List<LanguageCode>(languageCodeArray));
+			return CreateItemShopTextDictionary(itemShopId, new List<LanguageCode>(languageCodeArray));
 		}
 
 		/// <summary>
 		/// A duplicate code in languageCodeList makes Add throw ArgumentException.
 		/// </summary>
-		private static Dictionary<LanguageCode, DocItemShopText> CreateItemShopTextDictionary(int actionSkillId, List<LanguageCode> languageCodeList) {
+		private static Dictionary<LanguageCode, DocItemShopText> CreateItemShopTextDictionary(int itemShopId, List<LanguageCode> languageCodeList) {
 			Dictionary<LanguageCode, DocItemShopText> docItemShopTextDictionary = new Dictionary<LanguageCode, DocItemShopText>();
 			DocItemShopText docItemShopText;
 			foreach (LanguageCode languageCode in languageCodeList) {
-				docItemShopText = DocItemShopText.Create(actionSkillId, languageCode);
+				docItemShopText = DocItemShopText.Create(itemShopId, languageCode);
 				docItemShopTextDictionary.Add(languageCode, docItemShopText);
 			}
 			return docItemShopTextDictionary;

@@ -234,19 +234,19 @@ namespace Gallerex.MonsterDash.Documents
 
         #region static メソッド
 
-        private static Dictionary<LanguageCode, DocLandformText> CreateLandformTextDictionary(int landformd)
+        private static Dictionary<LanguageCode, DocLandformText> CreateLandformTextDictionary(int landformId)
         {
             // One text, in the current editor language only.
-            return CreateLandformTextDictionary(landformd, new List<LanguageCode>() { ToolDataContainer.LanguageCode });
+            return CreateLandformTextDictionary(landformId, new List<LanguageCode>() { ToolDataContainer.LanguageCode });
         }
 
-        private static Dictionary<LanguageCode, DocLandformText> CreateLandformTextDictionary(int landformd, List<LanguageCode> languageCodeList)
+        private static Dictionary<LanguageCode, DocLandformText> CreateLandformTextDictionary(int landformId, List<LanguageCode> languageCodeList)
         {
             Dictionary<LanguageCode, DocLandformText> docLandformTextDictionary = new Dictionary<LanguageCode, DocLandformText>();
 
             foreach (LanguageCode languageCode in languageCodeList)
             {
-                DocLandformText docLandformText = DocLandformText.Create(landformd, languageCode);
+                DocLandformText docLandformText = DocLandformText.Create(landformId, languageCode);
                 docLandformTextDictionary.Add(languageCode, docLandformText);
             }
 
@@ -257,10 +257,10 @@ namespace Gallerex.MonsterDash.Documents
         /// Creates the landform and one text for each listed language, all in New status. A
         /// duplicate language in the list throws ArgumentException.
         /// </summary>
-        public static DocLandformEntity Create(int monsterId, List<LanguageCode> languageCodeList)
+        public static DocLandformEntity Create(int landformId, List<LanguageCode> languageCodeList)
         {
-            DocLandform docLandform = DocLandform.Create(monsterId);
-            Dictionary<LanguageCode, DocLandformText> docLandformTextDictionary = CreateLandformTextDictionary(monsterId, languageCodeList);
+            DocLandform docLandform = DocLandform.Create(landformId);
+            Dictionary<LanguageCode, DocLandformText> docLandformTextDictionary = CreateLandformTextDictionary(landformId, languageCodeList);
 
             DocLandformEntity docLandformEntity = new DocLandformEntity
             {

@@ -202,10 +202,10 @@ namespace Gallerex.MonsterDash.Documents
 		/// DataStatusCode is set after DocLeaderSkill because initialisers run in order and the
 		/// setter writes through to the skill.
 		/// </summary>
-		public static DocLeaderSkillEntity Create( int monsterId, List<LanguageCode> languageCodeList ) {
+		public static DocLeaderSkillEntity Create( int leaderSkillId, List<LanguageCode> languageCodeList ) {
 		
-			DocLeaderSkill docLeaderSkill = DocLeaderSkill.Create( monsterId );
-			Dictionary<LanguageCode, DocLeaderSkillText> docLeaderSkillTextDictionary = CreateLeaderSkillTextDictionary( monsterId, languageCodeList );
+			DocLeaderSkill docLeaderSkill = DocLeaderSkill.Create( leaderSkillId );
+			Dictionary<LanguageCode, DocLeaderSkillText> docLeaderSkillTextDictionary = CreateLeaderSkillTextDictionary( leaderSkillId, languageCodeList );
 			DocLeaderSkillEntity docLeaderSkillEntity = new DocLeaderSkillEntity() {
 			
 				DocLeaderSkill					= docLeaderSkill,
@@ -241,10 +241,10 @@ namespace Gallerex.MonsterDash.Documents
 				foreach( KeyValuePair<LanguageCode, DocMonsterDashText> kvp in docMonsterDashTextDictionary ) {
 					DocMonsterDashText docMonsterDashText = kvp.Value;
 
-					foreach( DocLeaderSkillText lang in docMonsterDashText.DocLeaderSkillTextList ) {
+					foreach( DocLeaderSkillText docLeaderSkillText in docMonsterDashText.DocLeaderSkillTextList ) {
 						// ＩＤが同じだったら辞書に登録
-						if( lang.LeaderSkillId == leaderSkillId ) {
-							docLeaderSkillTextDictionary.Add( lang.LanguageCode, lang );
+						if( docLeaderSkillText.LeaderSkillId == leaderSkillId ) {
+							docLeaderSkillTextDictionary.Add( docLeaderSkillText.LanguageCode, docLeaderSkillText );
 						}
 					}
 				}

@@ -106,12 +106,12 @@ namespace Gallerex.MonsterDash.Documents
 			// rewards are written as separate records.
 			get
 			{
-				var docLoginBonus = new DataLoginBonus()
+				var dataLoginBonus = new DataLoginBonus()
 				{
 					login_bonus_id = LoginBonusId,
 					model_id = modelId
 				};
-				return docLoginBonus;
+				return dataLoginBonus;
 			}
 		}
 		/// <summary>
@@ -127,14 +127,14 @@ namespace Gallerex.MonsterDash.Documents
 				var dataLoginBonusRewardList = new List<DataLoginBonusReward>();
 				loginBonusRewardList.ForEach(loginBonusReward =>
 				{
-					var docLoginBonusReward = new DataLoginBonusReward()
+					var dataLoginBonusReward = new DataLoginBonusReward()
 					{
 						login_bonus_id = LoginBonusId,
 						day = loginBonusReward.Day,
 						reward_id_csv = CSVParser.restoreInt(loginBonusReward.RewardIdList),
 						model_id = loginBonusReward.ModelId,
 					};
-					dataLoginBonusRewardList.Add(docLoginBonusReward);
+					dataLoginBonusRewardList.Add(dataLoginBonusReward);
 				});
 				return dataLoginBonusRewardList;
 			}
@@ -210,10 +210,10 @@ namespace Gallerex.MonsterDash.Documents
 		public int CompareTo(object obj)
 		{
 			// obj must be a DocLoginBonus; any other type gives null and the next line throws.
-			var rewardDoc = obj as DocLoginBonus;
+			var other = obj as DocLoginBonus;
 			// Ordering uses the id only, so two bonuses with the same id but different rewards
 			// compare as equal.
-			return this.LoginBonusId.CompareTo(rewardDoc.LoginBonusId);
+			return this.LoginBonusId.CompareTo(other.LoginBonusId);
 		}
 
 		/// <summary>

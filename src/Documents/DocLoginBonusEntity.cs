@@ -233,13 +233,13 @@ namespace Gallerex.MonsterDash.Documents
 			// loginBonusId.
 			var docLoginBonus = DocLoginBonus.Create(loginBonusId, day);
 			var DocLoginBonusTextDictionary = CreateLoginBonusTextDictionary(loginBonusId, languageCodeList);
-			var docLoginBonusEntry = new DocLoginBonusEntity()
+			var docLoginBonusEntity = new DocLoginBonusEntity()
 			{
 				DocLoginBonus = docLoginBonus,
 				DataStatusCode = DataStatusCode.New,
 				DocLoginBonusTextDictionary = DocLoginBonusTextDictionary
 			};
-			return docLoginBonusEntry;
+			return docLoginBonusEntity;
 		}
 		#endregion
 
