@@ -14,9 +14,9 @@ namespace Gallerex.MonsterDash.Tests
 		public void CheckReportsEachActionSkillWithoutAnEffectTarget()
 		{
 			DocMonsterDash doc = TestDocument.Create();
-			DocActionSkillEntity set = doc.CreateNewDocActionSkillEntity();
-			set.DocActionSkill.ActionSkillEffectTargetCode = (ActionSkillEffectTargetCode)0;
-			doc.DocActionSkillEntityList.Add(set);
+			DocActionSkillEntity actionSkill = doc.CreateNewDocActionSkillEntity();
+			actionSkill.DocActionSkill.ActionSkillEffectTargetCode = (ActionSkillEffectTargetCode)0;
+			doc.DocActionSkillEntityList.Add(actionSkill);
 			DocMonsterDashDataChecker checker = new DocMonsterDashDataChecker();
 
 			Assert.Equal(new[] { "[action skill : 0000] invalid" }, checker.CheckData(doc));

@@ -27,8 +27,8 @@ namespace Gallerex.MonsterDash.Tests
 				}
 			}
 			MonsterDashTableMappingConfig config = new MonsterDashTableMappingConfig();
-			Dictionary<Type, string> rows = config.TableDictionary.Keys.ToDictionary(type => type, type => JsonConvert.SerializeObject(doc.GetDataList(type)));
-			int tablesWithRows = rows.Values.Count(json => json != "[]");
+			Dictionary<Type, string> jsonByType = config.TableDictionary.Keys.ToDictionary(type => type, type => JsonConvert.SerializeObject(doc.GetDataList(type)));
+			int tablesWithRows = jsonByType.Values.Count(json => json != "[]");
 			foreach (var list in TestDocument.EntityLists(doc))
 			{
 				list.Value.RemoveAt(1);
@@ -43,7 +43,7 @@ namespace Gallerex.MonsterDash.Tests
 				Assert.All(config.PrimaryKeyListDictionary[type], column => Assert.NotNull(type.GetProperty(column)));
 				List<object> baseRows = doc.GetDataList(type);
 				Assert.All(baseRows, row => Assert.IsType(type, row));
-				Assert.True(JsonConvert.SerializeObject(baseRows) == rows[type], type.Name);
+				Assert.True(JsonConvert.SerializeObject(baseRows) == jsonByType[type], type.Name);
 			}
 		}
 
